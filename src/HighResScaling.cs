@@ -1,0 +1,38 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Multiplies the object's existing x and y scale once at start, so a UI laid out for an 800-pixel
+/// short side keeps its relative size.
+/// </summary>
+public class HighResScaling : MonoBehaviour {
+
+    public RectTransform myRectTransform;
+    public bool limitScaleBool;
+    public float maxScale;
+    
+	// Use this for initialization
+	void Start () {
+
+        myRectTransform = gameObject.GetComponent<RectTransform>();
+        float scaleFactor;
+
+        // Uses the shorter side, e.g. 1920x1080 gives 1080/800 = 1.35. Screen.currentResolution is
+        // the display's resolution, not the window's.
+        if (Screen.currentResolution.width <= Screen.currentResolution.height)
+        {
+            scaleFactor = Screen.currentResolution.width / 800.0f;
+        }
+        else
+        {
+            scaleFactor = Screen.currentResolution.height/800.0f;
+        }
+        //If i don't want the scale to be too big, limit it
+        if (limitScaleBool && scaleFactor>maxScale)
+        {
+            scaleFactor = maxScale;
+        }
+        myRectTransform.localScale = new Vector3(myRectTransform.localScale.x * scaleFactor, myRectTransform.localScale.y * scaleFactor, myRectTransform.localScale.z);
+        
+	}
+}
