@@ -1,0 +1,78 @@
+// The "PanelHolder" prefab: the world map's UI (HUD, save menus, story and city panels, skills and
+// inventory), which Loader puts under the scene's Canvas.
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Play
+{
+    public static partial class Declarations
+    {
+        static GameObject PanelHolder()
+        {
+            GameObject holder = Obj("PanelHolder", null, 0, 0, "PanelHolder").With<RectTransform>().With<HighResScaling>()
+                .With<variousSounds>().With<Inventory>().With<Skills>().With<GUIitemsHolder>();
+
+            GameObject hud = Obj("MainHUD", holder).With<MainHUDOnEnable>();
+            GameObject controls = Obj("ControlObject", hud);
+            Button("UpButton", controls).With<UpControls>();
+            Button("DownButton", controls).With<DownControls>();
+            Button("LeftButton", controls).With<LeftControls>();
+            Button("RightButton", controls).With<RightControls>();
+            Button("ControlButton", hud).With<ControlButton>();
+            Text("SwipeText", hud, "Swipe to move");
+            Button("MuteButton", hud).With<MuteButton>();
+            Text("SkillButtonText", Button("SkillButton", hud).With<SkillButtonScript>(), "Skills");
+            Button("InventoryButton", hud).With<VariousSoundsSmall>().With<EnabledClick>();
+            Text("QuestCounterText", hud).With<UIQuestCounter>();
+            GameObject debug = Obj("DebugPanel", hud).With<DebugDMGHP>();
+            Text("DebugHPText", debug, "HP x 1");
+            Text("DebugDMGText", debug, "DMG x 1");
+
+            Obj("MainMenuScriptHolder", holder).With<MainMenuScript>();
+            GameObject save = Obj("SaveMenu", holder).With<ScalingScript>().With<DisableLoadingText>();
+            for (int slot = 1; slot <= 3; slot++)
+                Text("Slot" + slot + "Text", Button("Slot" + slot + "Button", save), "empty slot");
+            Button("OpenDeleteButton", save);
+            GameObject delete = Obj("DeleteSaveMenu", holder).With<ScalingScript>();
+            for (int slot = 1; slot <= 3; slot++)
+                Button("Delete" + slot + "Button", delete);
+
+            Text("QuestInfoText", Obj("questPanel", holder));
+            Text("AmbushInfoText", Obj("ambushPanel", holder));
+
+            GameObject city = Obj("CityPanel", holder);
+            foreach (string button in new[] { "HealMainButton", "HireMainButton", "MercMainButton", "QuestMainButton" })
+                Button(button, city);
+            Text("HealPanelText", Obj("HealPanel", holder));
+            GameObject cityQuest = Obj("QuestPanel", holder);
+            Text("QuestText", cityQuest);
+            GameObject hire = Obj("HirePanel", holder);
+            Text("HirePanelText", hire);
+            Button("HireButton", hire);
+            GameObject merc = Obj("MercPanel", holder);
+            Text("MercPanelText", merc);
+            Button("MercButton", merc);
+            city.With<CityPanel>(c =>
+            {
+                c.questPanel = cityQuest;
+                c.questText = cityQuest.GetComponentInChildren<Text>();
+            });
+
+            GameObject skills = Obj("SkillMenu", holder);
+            foreach (string button in new[] { "IncrMelee", "IncrRanged", "IncrMagic", "IncrLoot", "InfoButton", "CreditsButton", "CloseButton", "P2SkillButton", "P3SkillButton", "P4SkillButton" })
+                Button(button, skills);
+            Obj("InfoScroll", skills).With<ScalingScript>(s => s.scrollSpecial = true);
+            Obj("CreditsScroll", skills).With<ScalingScript>(s => s.scrollSpecial = true);
+            Obj("XPBarFilling", skills).With<Image>();
+            UiFor<Skills>(skills);
+
+            GameObject inventory = Obj("InventoryMenu", holder);
+            Button("ShieldButton", inventory).With<UpdateButton>();
+            Button("ArmorButton", inventory).With<UpdateButton>();
+            Button("WeaponButton", inventory).With<UpdateButton>();
+            Obj("GainedGoldPanel", holder).With<DisableAfterSeconds>();
+            UiFor<Inventory>(inventory);
+            return holder;
+        }
+    }
+}
