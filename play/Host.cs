@@ -40,6 +40,12 @@ namespace Play
             string[] words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0 || words[0].StartsWith("#")) return;
             string rest = words.Length > 1 ? string.Join(" ", words.Skip(1)) : "";
+            try { Command(words, rest); }
+            catch (ArgumentException e) { output.WriteLine("cannot " + line.Trim() + ": " + e.Message); }
+        }
+
+        void Command(string[] words, string rest)
+        {
             switch (words[0])
             {
                 case "call": Call(words[1], words.Skip(2).ToArray()); break;

@@ -192,6 +192,7 @@ namespace UnityEngine
         /// the game loads by name are animator controllers).</summary>
         public static Object Load(string path)
         {
+            if (string.IsNullOrEmpty(path)) return null;
             GameObject prefab = Engine.FindPrefab(path, false);
             if (prefab != null) return prefab;
             return Engine.Placeholder(typeof(RuntimeAnimatorController), path);
