@@ -296,9 +296,7 @@ public partial class MainMenuScript : MonoBehaviour
 
         //Weapons
         PlayerPrefs.SetInt("Slot1LegendarySwordInt", GameManager.instance.LegendarySwordInt);
-        // This key string ends with a space after "Int". The matching read must include that
-        // trailing space, or it will look up a different key and get the default.
-        PlayerPrefs.SetInt("Slot1LegendaryBattleAxeInt ", GameManager.instance.LegendaryBattleAxeInt);
+        PlayerPrefs.SetInt("Slot1LegendaryBattleAxeInt", GameManager.instance.LegendaryBattleAxeInt);
         PlayerPrefs.SetInt("Slot1LegendaryHammerInt", GameManager.instance.LegendaryHammerInt);
         PlayerPrefs.SetInt("Slot1LegendaryBowInt", GameManager.instance.LegendaryBowInt);
         PlayerPrefs.SetInt("Slot1LegendaryCrossBowInt", GameManager.instance.LegendaryCrossBowInt);

@@ -233,7 +233,7 @@ public partial class MainMenuScript : MonoBehaviour
         // Weapons follow the legendary, exquisite, rare, common tiering used for shields and
         // armour. Each key is the field name prefixed with "Slot1".
         GameManager.instance.LegendarySwordInt = PlayerPrefs.GetInt("Slot1LegendarySwordInt", 0);
-        GameManager.instance.LegendaryBattleAxeInt = PlayerPrefs.GetInt("Slot1LegendaryBattleAxeInt ", 0);
+        GameManager.instance.LegendaryBattleAxeInt = PlayerPrefs.GetInt("Slot1LegendaryBattleAxeInt", 0);
         GameManager.instance.LegendaryHammerInt = PlayerPrefs.GetInt("Slot1LegendaryHammerInt", 0);
         GameManager.instance.LegendaryBowInt = PlayerPrefs.GetInt("Slot1LegendaryBowInt", 0);
         GameManager.instance.LegendaryCrossBowInt = PlayerPrefs.GetInt("Slot1LegendaryCrossBowInt", 0);

@@ -300,7 +300,7 @@ public partial class MainMenuScript : MonoBehaviour {
         PlayerPrefs.SetInt("Slot2LegendarySwordInt", GameManager.instance.LegendarySwordInt);
         // Every key name must match its load call character for character, including spacing. Keys
         // that differ even in whitespace are separate entries.
-        PlayerPrefs.SetInt("Slot2LegendaryBattleAxeInt ", GameManager.instance.LegendaryBattleAxeInt);
+        PlayerPrefs.SetInt("Slot2LegendaryBattleAxeInt", GameManager.instance.LegendaryBattleAxeInt);
         PlayerPrefs.SetInt("Slot2LegendaryHammerInt", GameManager.instance.LegendaryHammerInt);
         PlayerPrefs.SetInt("Slot2LegendaryBowInt", GameManager.instance.LegendaryBowInt);
         PlayerPrefs.SetInt("Slot2LegendaryCrossBowInt", GameManager.instance.LegendaryCrossBowInt);

@@ -291,7 +291,7 @@ public partial class MainMenuScript : MonoBehaviour
         GameManager.instance.LegendarySwordInt = PlayerPrefs.GetInt("Slot2LegendarySwordInt", 0);
         // This key string must match the save routine's key exactly, including every character. A
         // mismatch does not fail; it just returns the default of 0.
-        GameManager.instance.LegendaryBattleAxeInt = PlayerPrefs.GetInt("Slot2LegendaryBattleAxeInt ", 0);
+        GameManager.instance.LegendaryBattleAxeInt = PlayerPrefs.GetInt("Slot2LegendaryBattleAxeInt", 0);
         GameManager.instance.LegendaryHammerInt = PlayerPrefs.GetInt("Slot2LegendaryHammerInt", 0);
         GameManager.instance.LegendaryBowInt = PlayerPrefs.GetInt("Slot2LegendaryBowInt", 0);
         GameManager.instance.LegendaryCrossBowInt = PlayerPrefs.GetInt("Slot2LegendaryCrossBowInt", 0);

@@ -285,11 +285,7 @@ public partial class MainMenuScript : MonoBehaviour
         // The weapon counts run legendary, exquisite, rare, proper, then common. Below legendary,
         // every rarity uses the same item list in the same order.
         PlayerPrefs.SetInt("Slot3LegendarySwordInt", GameManager.instance.LegendarySwordInt);
-        // This key ends with a space, so "Slot3LegendaryBattleAxeInt " and
-        // "Slot3LegendaryBattleAxeInt" are two different PlayerPrefs entries. Whatever reads the
-        // count back must use this exact string, trailing space included, or it will get the
-        // default value instead of the saved count.
-        PlayerPrefs.SetInt("Slot3LegendaryBattleAxeInt ", GameManager.instance.LegendaryBattleAxeInt);
+        PlayerPrefs.SetInt("Slot3LegendaryBattleAxeInt", GameManager.instance.LegendaryBattleAxeInt);
         PlayerPrefs.SetInt("Slot3LegendaryHammerInt", GameManager.instance.LegendaryHammerInt);
         PlayerPrefs.SetInt("Slot3LegendaryBowInt", GameManager.instance.LegendaryBowInt);
         // The legendary key spells CrossBow with a capital B, while the lower rarities use
