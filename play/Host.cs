@@ -106,6 +106,8 @@ namespace Play
 
         public void Pointer(string path, bool down)
         {
+            // A control hidden while it was held (a panel opened) is let go of without an event.
+            if (!down && Find(path) != null && !Find(path).activeInHierarchy) return;
             GameObject go = Active(path);
             var data = new PointerEventData { position = go.transform.position };
             foreach (Component c in go.GetComponents<Component>().ToList())
