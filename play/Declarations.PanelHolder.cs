@@ -40,38 +40,9 @@ namespace Play
             Text("QuestInfoText", Obj("questPanel", holder));
             Text("AmbushInfoText", Obj("ambushPanel", holder));
 
-            GameObject city = Obj("CityPanel", holder);
-            foreach (string button in new[] { "HealMainButton", "HireMainButton", "MercMainButton", "QuestMainButton" })
-                Button(button, city);
-            Text("HealPanelText", Obj("HealPanel", holder));
-            GameObject cityQuest = Obj("QuestPanel", holder);
-            Text("QuestText", cityQuest);
-            GameObject hire = Obj("HirePanel", holder);
-            Text("HirePanelText", hire);
-            Button("HireButton", hire);
-            GameObject merc = Obj("MercPanel", holder);
-            Text("MercPanelText", merc);
-            Button("MercButton", merc);
-            city.With<CityPanel>(c =>
-            {
-                c.questPanel = cityQuest;
-                c.questText = cityQuest.GetComponentInChildren<Text>();
-            });
-
-            GameObject skills = Obj("SkillMenu", holder);
-            foreach (string button in new[] { "IncrMelee", "IncrRanged", "IncrMagic", "IncrLoot", "InfoButton", "CreditsButton", "CloseButton", "P2SkillButton", "P3SkillButton", "P4SkillButton" })
-                Button(button, skills);
-            Obj("InfoScroll", skills).With<ScalingScript>(s => s.scrollSpecial = true);
-            Obj("CreditsScroll", skills).With<ScalingScript>(s => s.scrollSpecial = true);
-            Obj("XPBarFilling", skills).With<Image>();
-            UiFor<Skills>(skills);
-
-            GameObject inventory = Obj("InventoryMenu", holder);
-            Button("ShieldButton", inventory).With<UpdateButton>();
-            Button("ArmorButton", inventory).With<UpdateButton>();
-            Button("WeaponButton", inventory).With<UpdateButton>();
-            Obj("GainedGoldPanel", holder).With<DisableAfterSeconds>();
-            UiFor<Inventory>(inventory);
+            CityPanels(holder);
+            SkillMenu(holder);
+            InventoryMenu(holder);
             return holder;
         }
     }

@@ -51,6 +51,26 @@ namespace Game.Tests
         /// <summary>The title's Play: the loading text, then the world map and its save menu.</summary>
         public GameRun Play() { return Do("call Loader.LoadingText", "wait 2"); }
 
+        /// <summary>A new game or a continue in the slot, as the slot button does.</summary>
+        public GameRun LoadSlot(int slot)
+        {
+            return Do("call MainMenuScript.LoadSlot" + slot, "call MainMenuScript.HUDandCameraBack", "call MainMenuScript.UpdateCharacter", "wait 1");
+        }
+
+        /// <summary>A new game in slot 1 with the welcome quest closed: the hero stands at (4, 44).</summary>
+        public static GameRun OnTheMap()
+        {
+            return new GameRun("Main").Play().LoadSlot(1).Do("call Player.CloseQuestPanel", "wait 1");
+        }
+
+        /// <summary>Steps on the map with the arrow controls: Up, Down, Left or Right.</summary>
+        public GameRun Step(string direction, int times = 1)
+        {
+            for (int i = 0; i < times; i++)
+                Do("press " + direction + "Button", "wait 0.2", "release " + direction + "Button", "wait 0.4");
+            return this;
+        }
+
         public void NoErrors() { Assert.Empty(Engine.Errors); }
 
         public void Dispose()

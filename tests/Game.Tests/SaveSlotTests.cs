@@ -6,16 +6,11 @@ namespace Game.Tests
 {
     public class SaveSlotTests
     {
-        static void NewGame(GameRun game, int slot = 1)
-        {
-            game.Play().Do("call MainMenuScript.LoadSlot" + slot, "call MainMenuScript.HUDandCameraBack", "call MainMenuScript.UpdateCharacter", "wait 1");
-        }
-
         [Fact]
         public void NewGameInAnEmptySlotStartsTheWelcomeQuest()
         {
             using var game = new GameRun("Main");
-            NewGame(game);
+            game.Play().LoadSlot(1);
             Assert.Equal(1, game.Get<int>("GameManager.currentSlot"));
             Assert.True(game.Object("questPanel").activeInHierarchy);
             Assert.False(game.Object("MainHUD").activeSelf);
@@ -35,7 +30,7 @@ namespace Game.Tests
             string prefs = System.IO.Path.GetTempFileName();
             using (var first = new GameRun("Main", prefs))
             {
-                NewGame(first, 2);
+                first.Play().LoadSlot(2);
                 first.Do("call Player.CloseQuestPanel", "wait 1");
                 GameManager.instance.playerGold = 25;
                 GameManager.instance.playerOneLevel = 3;
@@ -50,7 +45,7 @@ namespace Game.Tests
                 Assert.Equal("lvl 3", second.Component<Text>("Slot2Text").text);
                 Assert.True(second.Component<Button>("Delete2Button").interactable);
                 Assert.Equal("empty slot", second.Component<Text>("Slot1Text").text);
-                second.Do("call MainMenuScript.LoadSlot2", "call MainMenuScript.HUDandCameraBack", "call MainMenuScript.UpdateCharacter", "wait 1");
+                second.LoadSlot(2);
                 Assert.False(second.Object("questPanel").activeSelf);
                 Assert.Equal(25f, second.Get<float>("GameManager.playerGold"));
                 Assert.Equal("RareMace", second.Get<string>("GameManager.playerOneWeapon"));
@@ -65,7 +60,7 @@ namespace Game.Tests
         public void DeletingASlotRemovesItsKeysAndEmptiesItsText()
         {
             using var game = new GameRun("Main");
-            NewGame(game, 3);
+            game.Play().LoadSlot(3);
             GameManager.instance.LegendaryBattleAxeInt = 4;
             game.Do("call MainMenuScript.SaverFunction", "call MainMenuScript.OpenSaveMenu");
             Assert.Equal("lvl 1", game.Component<Text>("Slot3Text").text);

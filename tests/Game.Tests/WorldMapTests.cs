@@ -6,35 +6,20 @@ namespace Game.Tests
 {
     public class WorldMapTests
     {
-        /// <summary>A new game in slot 1, the welcome quest closed: the hero stands at (4, 44).</summary>
-        static GameRun OnTheMap()
-        {
-            var game = new GameRun("Main");
-            game.Play().Do("call MainMenuScript.LoadSlot1", "call MainMenuScript.HUDandCameraBack", "call MainMenuScript.UpdateCharacter",
-                "wait 1", "call Player.CloseQuestPanel", "wait 1");
-            return game;
-        }
-
-        static void Step(GameRun game, string direction, int times = 1)
-        {
-            for (int i = 0; i < times; i++)
-                game.Do("press " + direction + "Button", "wait 0.2", "release " + direction + "Button", "wait 0.4");
-        }
-
         static Vector3 Hero(GameRun game) { return game.Object("Player").transform.position; }
 
         [Fact]
         public void AStepMovesOneTileHealsAndSavesAndARockStopsIt()
         {
-            using var game = OnTheMap();
+            using var game = GameRun.OnTheMap();
             GameManager.instance.playerHitPoints = 20;
-            Step(game, "Right", 2);
+            game.Step("Right", 2);
             Assert.Equal(new Vector3(6, 44, 0), Hero(game));
             Assert.Equal(22f, game.Get<float>("GameManager.playerHitPoints"));
             Assert.Equal(new Vector3(5, 44, 0), game.Get<Vector3>("GameManager.lastPlayerPosition"));
             Assert.Equal(5f, PlayerPrefs.GetFloat("Slot1lastPlayerPositionX"));
 
-            Step(game, "Left", 3);
+            game.Step("Left", 3);
             Assert.Equal(new Vector3(4, 44, 0), Hero(game));
             Assert.True(game.Get<bool>("Player.blockedMove"));
             game.NoErrors();
@@ -43,7 +28,7 @@ namespace Game.Tests
         [Fact]
         public void SwipeModeMovesTheHeroAndCyclesBackToArrows()
         {
-            using var game = OnTheMap();
+            using var game = GameRun.OnTheMap();
             game.Do("call ControlButton.CycleControls");
             Assert.False(game.Get<bool>("GameManager.controlModeArrow"));
             Assert.False(game.Object("ControlObject").activeSelf);
@@ -62,9 +47,9 @@ namespace Game.Tests
         [Fact]
         public void TheCityOpensItsPanelAndClosesAgain()
         {
-            using var game = OnTheMap();
-            Step(game, "Right");
-            Step(game, "Up");
+            using var game = GameRun.OnTheMap();
+            game.Step("Right");
+            game.Step("Up");
             Assert.True(game.Object("CityPanel").activeInHierarchy);
             Assert.False(game.Object("MainHUD").activeSelf);
             Assert.Equal(5, game.Get<int>("Player.cityCounter"));
@@ -78,9 +63,9 @@ namespace Game.Tests
         [Fact]
         public void ADungeonSetsTheNextFightAndLoadsMineScene()
         {
-            using var game = OnTheMap();
-            Step(game, "Right", 2);
-            Step(game, "Up");
+            using var game = GameRun.OnTheMap();
+            game.Step("Right", 2);
+            game.Step("Up");
             Assert.Equal("Mine", game.Get<string>("GameManager.nextScene"));
             Assert.Equal("Main", game.Scene);
             game.Do("wait 1");
@@ -95,11 +80,11 @@ namespace Game.Tests
         [Fact]
         public void StepsOffTheRoadEndInAnAmbushFight()
         {
-            using var game = OnTheMap();
+            using var game = GameRun.OnTheMap();
             int safeSteps = game.Get<int>("Player.ambushCounterMax");
-            Step(game, "Down", safeSteps);
+            game.Step("Down", safeSteps);
             Assert.False(game.Object("ambushPanel").activeSelf);
-            Step(game, "Down");
+            game.Step("Down");
             Assert.True(game.Object("ambushPanel").activeInHierarchy);
             Assert.True(game.Get<bool>("GameManager.ambushMode"));
 
@@ -112,10 +97,10 @@ namespace Game.Tests
         [Fact]
         public void TheRoadStartsTheAmbushCountAgain()
         {
-            using var game = OnTheMap();
-            Step(game, "Down", 2);
+            using var game = GameRun.OnTheMap();
+            game.Step("Down", 2);
             Assert.Equal(2, game.Get<int>("Player.ambushCounter"));
-            Step(game, "Up", 2);
+            game.Step("Up", 2);
             Assert.Equal(0, game.Get<int>("Player.ambushCounter"));
         }
     }
