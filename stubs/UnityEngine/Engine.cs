@@ -43,6 +43,7 @@ namespace UnityEngine
         static readonly HashSet<Type> scriptTypes = new HashSet<Type>();
         internal static readonly List<string> errors = new List<string>();
         internal static bool buildingPrefab;
+        static readonly HashSet<string> gone = new HashSet<string>();
         static List<GameObject> collecting;
         static string pendingLoad;
         static double now;
@@ -64,7 +65,7 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
             objects.Clear(); scripts.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); loads.Clear();
-            sceneNames.Clear(); scenes.Clear(); prefabBuilders.Clear(); prefabs.Clear(); placeholders.Clear(); errors.Clear();
+            sceneNames.Clear(); scenes.Clear(); gone.Clear(); prefabBuilders.Clear(); prefabs.Clear(); placeholders.Clear(); errors.Clear();
             pendingLoad = null; now = 0; frame = 0; collecting = null; buildingPrefab = false;
             Time.time = 0; Time.frameCount = 0; Time.deltaTime = FrameTime;
             ActiveScene = new Scene();
@@ -217,7 +218,8 @@ namespace UnityEngine
         // ---------------------------------------------------------------- lookups
 
         /// <summary>GameObject.Find: an active object by name or "A/B" path. As the scene would
-        /// have it, a name that no object has, active or not, is an empty active object.</summary>
+        /// have it, a name that no object of the scene has, active or not, is an empty active
+        /// object; a destroyed object or an instance of a prefab ("(Clone)") is not.</summary>
         internal static GameObject Find(string name)
         {
             string[] parts = name.Split('/');
@@ -234,7 +236,7 @@ namespace UnityEngine
                 }
                 if (match) return g;
             }
-            if (named.Count > 0) return null;
+            if (named.Count > 0 || gone.Contains(last) || last.EndsWith("(Clone)")) return null;
             GameObject parent = parts.Length > 1 ? Find(string.Join("/", parts, 0, parts.Length - 1)) : null;
             var created = new GameObject(last);
             if (parent != null) created.transform.SetParent(parent.transform, false);
@@ -428,6 +430,7 @@ namespace UnityEngine
             go.transform.parentField?.children.Remove(go.transform);
             foreach (GameObject g in all)
             {
+                gone.Add(g.name);
                 g.isDestroyed = true;
                 foreach (Component comp in g.components) comp.isDestroyed = true;
             }
@@ -524,6 +527,7 @@ namespace UnityEngine
             foreach (GameObject go in SceneObjects.Where(g => g.transform.parent == null && !g.dontDestroyOnLoad).ToList())
                 DestroyNow(go);
             objects.RemoveAll(g => g.isDestroyed);
+            gone.Clear();
             ActiveScene = new Scene { name = name, buildIndex = sceneNames.IndexOf(name) };
             Build(scenes[name], true);
             foreach (MonoBehaviour mb in scripts.ToList())
