@@ -6,6 +6,18 @@ namespace Play
 {
     public static partial class Declarations
     {
+        /// <summary>The arrow controls, their mode button and the swipe hint.</summary>
+        static void ArrowControls(GameObject hud)
+        {
+            GameObject controls = Obj("ControlObject", hud);
+            Button("UpButton", controls).With<UpControls>();
+            Button("DownButton", controls).With<DownControls>();
+            Button("LeftButton", controls).With<LeftControls>();
+            Button("RightButton", controls).With<RightControls>();
+            Button("ControlButton", hud).With<ControlButton>();
+            Text("SwipeText", hud, "Swipe to move");
+        }
+
         /// <summary>The fight: the heroes on the west side, hired mercenaries behind them, the pools
         /// of summoned undead and spirit, and the fight's UI; BoardManager lays out the rest.</summary>
         static void MineScene()
@@ -41,6 +53,7 @@ namespace Play
             Text("HitPointTextClicked", clicked);
             Obj("HPBarFillingClicked", clicked).With<Image>();
             Obj("HitTextHolder").With<RectTransform>().With<ParentCanvas>();
+            ArrowControls(canvas);
 
             SoundSources();
             Obj("Explosion").With<SpriteRenderer>().With<Animator>().With<SetParentBoard2>();
@@ -50,9 +63,9 @@ namespace Play
             Hero("Player2", 1, 4, true);
             Hero("Player3", 1, 2, true);
             Hero("Player4", 1, 5, true);
-            Friend("FriendMerc1Raider", 0, 3);
-            Friend("FriendMerc2Captain", 0, 4);
-            Friend("FriendMerc3Warrior", 0, 2);
+            Button portrait = canvas.transform.Find("ClickedHPBar/ClickTargetImageButton").GetComponent<Button>();
+            foreach (var merc in new[] { ("FriendMerc1Raider", 3), ("FriendMerc2Captain", 4), ("FriendMerc3Warrior", 2) })
+                Friend(merc.Item1, 0, merc.Item2).GetComponent<ClickedHealthBars>().clickedTargetImageButton = portrait;
             Friend("FriendUndead1", 0, 0, Obj("UndeadSlot1", null, 0, 0, "Undead"));
             Friend("FriendUndead2", 0, 0, Obj("UndeadSlot2", null, 0, 0, "Undead"));
             Friend("FriendSpirit1", 0, 0, Obj("SpiritSlot1", null, 0, 0, "Spirit"));

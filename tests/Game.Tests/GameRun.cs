@@ -67,11 +67,11 @@ namespace Game.Tests
         public GameRun Step(string direction, int times = 1)
         {
             for (int i = 0; i < times; i++)
-                Do("press " + direction + "Button", "wait 0.2", "release " + direction + "Button", "wait 0.4");
+                Do("press " + direction + "Button", "wait 0.06", "release " + direction + "Button", "wait 0.54");
             return this;
         }
 
-        public void NoErrors() { Assert.Empty(Engine.Errors); }
+        public void NoErrors() { Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors)); }
 
         public void Dispose()
         {
