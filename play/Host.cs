@@ -1,6 +1,7 @@
 // The host's part: the typed commands stand in for the player's hands and eyes.
 //   call [Object/]Type.Method [args]  press a UI button wired to that public method
-//   click Object                       a mouse click on a board object (OnMouseDown)
+//   click Object                       a mouse click on a board object (OnMouseDown); Name@x,y
+//                                      names the one on that cell
 //   press Object / release Object      pointer down / up on a UI control
 //   swipe dx dy                        a touch swipe of dx, dy pixels
 //   wait seconds                       run frames
@@ -74,11 +75,20 @@ namespace Play
                 ?? throw new ArgumentException("no object carries " + target);
         }
 
-        /// <summary>An object by name or path: an active one first.</summary>
+        /// <summary>An object by name or path, "Name@x,y" for the one on that cell: an active one first.</summary>
         public static GameObject Find(string path)
         {
+            string[] at = path.Split('@');
+            path = at[0];
             return Engine.SceneObjects.Where(g => PathOf(g) == path || PathOf(g).EndsWith("/" + path))
+                .Where(g => at.Length == 1 || Cell(g) == at[1])
                 .OrderBy(g => g.activeInHierarchy ? 0 : 1).FirstOrDefault();
+        }
+
+        static string Cell(GameObject g)
+        {
+            Vector3 p = g.transform.position;
+            return Mathf.RoundToInt(p.x) + "," + Mathf.RoundToInt(p.y);
         }
 
         static string PathOf(GameObject g)

@@ -145,5 +145,112 @@ namespace Game.Tests
             Assert.Contains("enemyDie", enemy.transform.Find("animation").GetComponent<Animator>().triggers);
             game.NoErrors();
         }
+        [Fact]
+        public void AHealingStaffHealsAHeroAndAFriendInRangeButNotAnEnemy()
+        {
+            using var game = InAFight(() =>
+            {
+                GameManager.instance.P2ActiveForever = true;
+                GameManager.instance.merc1Active = true;
+                GameManager.instance.playerOneWeaponType = "Healing Staff";
+                GameManager.instance.playerTwoHitPoints = 20;
+            });
+            Enemy enemy = EnemyAt(2, 2);
+            game.Do("wait 1", "call ActionButtonMenu.ActionTwo", "call ActionButtonMenu.InstantiateRangeBox", "wait 0.2", "click " + enemy.name, "wait 1.1");
+            Assert.Equal(5f, enemy.enemyHp);
+            Assert.Equal("<b>Can't heal enemies</b>", LastHitText());
+            Assert.Equal(2, game.Get<int>("GameManager.actionPoints"));
+
+            float hitPoints = game.Get<float>("GameManager.playerTwoHitPoints");
+            game.Do("call ActionButtonMenu.ActionOne", "call ActionButtonMenu.InstantiateRangeBox", "wait 0.2", "click Player2", "wait 0.4");
+            Assert.Equal(hitPoints + 2, game.Get<float>("GameManager.playerTwoHitPoints"));
+            Assert.Equal("+2", LastHitText());
+            Assert.Equal(1, game.Get<int>("GameManager.actionPoints"));
+
+            Friend merc = game.Component<Friend>("FriendMerc1Raider");
+            merc.enemyHp = 1;
+            game.Do("wait 0.5", "click FriendMerc1Raider", "wait 0.4");
+            Assert.Equal(3f, merc.enemyHp);
+            game.NoErrors();
+        }
+
+        [Fact]
+        public void AnotherWeaponCannotBeUsedOnAFriend()
+        {
+            using var game = InAFight(() => GameManager.instance.merc1Active = true);
+            game.Do("wait 1", "call ActionButtonMenu.ActionOne", "call ActionButtonMenu.InstantiateRangeBox", "wait 0.1", "click FriendMerc1Raider", "wait 0.4");
+            Assert.Equal("<b>Can't do that on friendlies</b>", LastHitText());
+            Assert.Equal(2, game.Get<int>("GameManager.actionPoints"));
+        }
+
+        [Fact]
+        public void ANecromancersStaffSummonsFromThePoolsWithinItsLimits()
+        {
+            using var game = InAFight(() =>
+            {
+                GameManager.instance.playerOneWeaponType = "Necromancer's Staff";
+                GameManager.instance.maxActionPoints = 5;
+            });
+            game.Do("call ActionButtonMenu.ActionTwo", "call ActionButtonMenu.InstantiateRangeBox", "wait 0.1", "click FloorTile(Clone)@6,3");
+            Assert.Equal("Too far!", GameObject.FindGameObjectsWithTag("PopUpText").Last().GetComponent<Text>().text);
+            EnemyAt(3, 4);
+            game.Do("click FloorTile(Clone)@3,4");
+            Assert.Equal("Position blocked!", GameObject.FindGameObjectsWithTag("PopUpText").Last().GetComponent<Text>().text);
+
+            game.Do("click FloorTile(Clone)@3,3", "wait 0.1");
+            Assert.True(game.Object("UndeadSlot1").activeSelf);
+            Assert.Equal(new Vector3(3, 3, 0), game.Object("FriendUndead1").transform.position);
+            Assert.Equal(3, game.Get<int>("GameManager.actionPoints"));
+
+            game.Do("call ActionButtonMenu.ActionFour", "call ActionButtonMenu.InstantiateRangeBox", "wait 0.1", "click FloorTile(Clone)@2,2", "wait 0.1");
+            Assert.True(game.Object("SpiritSlot1").activeSelf);
+            Assert.Equal(0, game.Get<int>("GameManager.actionPoints"));
+            Assert.Equal(3, game.Get<int>("GameManager.numberOfSpawns"));
+            game.NoErrors();
+        }
+
+        [Fact]
+        public void PassSpendsAPointAndBlockShowsItsChanceAndRolls()
+        {
+            using var game = InAFight(() => GameManager.instance.playerOneShieldPower = 10);
+            game.Do("call ActionButtonMenu.ActionPass");
+            Assert.Equal(1, game.Get<int>("GameManager.actionPoints"));
+            Assert.False(game.Get<bool>("GameManager.playersTurn"));
+
+            game.Do("wait 0.5", "call ActionButtonMenu.OpenBlockPanel");
+            Assert.True(game.Object("BlockPanel").activeSelf);
+            Assert.Equal("22% chance to block the first attack during the next enemy turn.", game.Component<Text>("BlockText").text);
+            UnityEngine.Random.InitState(0);
+            game.Do("call ActionButtonMenu.ActionBlockOK");
+            Assert.False(game.Object("BlockPanel").activeSelf);
+            Assert.False(game.Component<Button>("BlockButton").interactable);
+            Assert.Equal(0, game.Get<int>("GameManager.actionPoints"));
+            Assert.True(game.Get<bool>("Player.attemptedBlock"));
+            Assert.False(game.Get<bool>("Player.blockNextAttack"));
+            game.NoErrors();
+        }
+
+        [Fact]
+        public void ClickingAUnitShowsItsHPBarUntilClosed()
+        {
+            using var game = InAFight();
+            Enemy enemy = EnemyAt(6, 3);
+            game.Do("click " + enemy.name);
+            Assert.True(game.Object("ClickedHPBar").activeSelf);
+            Assert.Equal(enemy.GetComponent<ClickedHealthBars>().enemyText, game.Component<Text>("NameTextClicked").text);
+            Assert.Equal("HP " + enemy.enemyHp + "/" + enemy.enemyMaxHp, game.Component<Text>("HitPointTextClicked").text);
+            game.Do("call ActionButtonMenu.CloseClickedHPBar");
+            Assert.False(game.Object("ClickedHPBar").activeSelf);
+        }
+
+        [Fact]
+        public void TheCameraPansWithinTheBoardsColumns()
+        {
+            using var game = InAFight();
+            for (int i = 0; i < 10; i++) game.Do("call ActionButtonMenu.CameraLeft");
+            Assert.Equal(-1, game.Object("Camera").transform.position.x);
+            for (int i = 0; i < 30; i++) game.Do("call ActionButtonMenu.CameraRight");
+            Assert.Equal(GameManager.instance.maxColumns + 1, game.Object("Camera").transform.position.x);
+        }
     }
 }
