@@ -1109,11 +1109,11 @@ public class Enemy : MovingObject
             // 4 gives 1.2. Zero means no boost and is turned into 1 below for the matching weapon.
             enhanceNecro = 1 + ((armorPower * 5) / 100); //20% at most.
         }
-        else if (armor == "commonIceMageRobe" || armor == "properIceMageRobe" || armor == "rareIceRobe" || armor == "exquisiteIceRobe" || armor == "legendaryIceRobe")
+        else if (armor == "commonIceRobe" || armor == "properIceRobe" || armor == "rareIceRobe" || armor == "exquisiteIceRobe" || armor == "legendaryIceRobe")
         {
             enhanceIce = 1 + ((armorPower * 5) / 100); //20% at most.
         }
-        else if (armor == "commonFireMageRobe" || armor == "properFireMageRobe" || armor == "rareFireRobe" || armor == "exquisiteFireRobe" || armor == "legendaryFireRobe")
+        else if (armor == "commonFireRobe" || armor == "properFireRobe" || armor == "rareFireRobe" || armor == "exquisiteFireRobe" || armor == "legendaryFireRobe")
         {
             enhanceFire = 1 + ((armorPower * 5) / 100); //20% at most.
         }
@@ -2266,7 +2266,7 @@ public class Enemy : MovingObject
 			}
 
 			enhanceFire = 1;
-			if (armor == "commonFireMageRobe" || armor == "properFireMageRobe" || armor == "rareFireRobe" || armor == "exquisiteFireRobe" || armor == "legendaryFireRobe")
+			if (armor == "commonFireRobe" || armor == "properFireRobe" || armor == "rareFireRobe" || armor == "exquisiteFireRobe" || armor == "legendaryFireRobe")
 			{
 				enhanceFire = 1 + ((armorPower*5)/100); //20% at most.
 			}
@@ -2354,7 +2354,7 @@ public class Enemy : MovingObject
             }
 
             enhanceIce = 1;
-            if (armor == "commonIceMageRobe" || armor == "properIceMageRobe" || armor == "rareIceRobe" || armor == "exquisiteIceRobe" || armor == "legendaryIceRobe")
+            if (armor == "commonIceRobe" || armor == "properIceRobe" || armor == "rareIceRobe" || armor == "exquisiteIceRobe" || armor == "legendaryIceRobe")
             {
                 enhanceIce = 1 + ((armorPower * 5) / 100); //20% at most.
             }
@@ -2530,7 +2530,7 @@ public class Enemy : MovingObject
 			armor = GameManager.instance.playerFourArmor;
 		}
 		enhanceFire = 1;
-		if (armor == "commonFireMageRobe" || armor == "properFireMageRobe" || armor == "rareFireRobe" || armor == "exquisiteFireRobe" || armor == "legendaryFireRobe")
+		if (armor == "commonFireRobe" || armor == "properFireRobe" || armor == "rareFireRobe" || armor == "exquisiteFireRobe" || armor == "legendaryFireRobe")
 		{
 			enhanceFire = 1 + ((armorPower*5)/100); //20% at most.
 		}
@@ -2609,7 +2609,7 @@ public class Enemy : MovingObject
 			armor = GameManager.instance.playerFourArmor;
 		}
 		enhanceIce = 1;
-		if (armor == "commonIceMageRobe" || armor == "properIceMageRobe" || armor == "rareIceRobe" || armor == "exquisiteIceRobe" || armor == "legendaryIceRobe")
+		if (armor == "commonIceRobe" || armor == "properIceRobe" || armor == "rareIceRobe" || armor == "exquisiteIceRobe" || armor == "legendaryIceRobe")
 		{
 			enhanceIce = 1 + ((armorPower*5)/100); //20% at most.
 		}

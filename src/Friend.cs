@@ -633,9 +633,9 @@ public class Friend : MovingObject
         // between clicks.
         if (armor == "commonWizardRobe" || armor == "properWizardRobe" || armor == "rareWizardRobe" || armor == "exquisiteWizardRobe" || armor == "legendaryWizardRobe")
         { enhanceNecro = (1 + ((armorPower * 5) / 100)); }
-        else if (armor == "commonIceMageRobe" || armor == "properIceMageRobe" || armor == "rareIceRobe" || armor == "exquisiteIceRobe" || armor == "legendaryIceRobe")
+        else if (armor == "commonIceRobe" || armor == "properIceRobe" || armor == "rareIceRobe" || armor == "exquisiteIceRobe" || armor == "legendaryIceRobe")
         { enhanceIce = (1 + ((armorPower * 5) / 100)); }
-        else if (armor == "commonFireMageRobe" || armor == "properFireMageRobe" || armor == "rareFireRobe" || armor == "exquisiteFireRobe" || armor == "legendaryFireRobe")
+        else if (armor == "commonFireRobe" || armor == "properFireRobe" || armor == "rareFireRobe" || armor == "exquisiteFireRobe" || armor == "legendaryFireRobe")
         { enhanceFire = (1 + ((armorPower * 5) / 100)); }
         else if (armor == "commonTunic" || armor == "properTunic" || armor == "rareTunic" || armor == "exquisiteTunic" || armor == "LegendaryTunic")
             { }

@@ -77,7 +77,8 @@ namespace UnityEngine
         }
 
         /// <summary>The nearest collider along origin + t * delta, t in [0, maxT]; one that holds
-        /// the origin counts at t = 0.</summary>
+        /// the origin counts at t = 0. Of colliders at the same distance a solid one comes before
+        /// a trigger (a unit before the floor tile it stands on).</summary>
         static RaycastHit2D Cast(Vector2 origin, Vector2 delta, float maxT, int layerMask)
         {
             RaycastHit2D best = new RaycastHit2D();
@@ -89,7 +90,7 @@ namespace UnityEngine
                 if (!Enter(origin.x, delta.x, b.min.x, b.max.x, out float t0x, out float t1x)) continue;
                 if (!Enter(origin.y, delta.y, b.min.y, b.max.y, out float t0y, out float t1y)) continue;
                 float t0 = Math.Max(Math.Max(t0x, t0y), 0f), t1 = Math.Min(Math.Min(t1x, t1y), maxT);
-                if (t0 > t1 || t0 >= bestT) continue;
+                if (t0 > t1 || t0 > bestT || t0 == bestT && (c.isTrigger || !best.collider.isTrigger)) continue;
                 bestT = t0;
                 best = new RaycastHit2D { collider = c, fraction = t0, distance = t0 * delta.magnitude, point = origin + delta * t0 };
             }
