@@ -29,11 +29,14 @@ namespace Play
             Text("DebugDMGText", debug, "DMG x 1");
 
             Obj("MainMenuScriptHolder", holder).With<MainMenuScript>();
-            GameObject save = Obj("SaveMenu", holder).With<ScalingScript>().With<DisableLoadingText>();
+            // The save menus are placed on the screen where MainMenuScript.SetPanelPositions puts
+            // them on the 1280 x 800 screen they were laid out for.
+            GameObject save = Obj("SaveMenu", holder).With<ScalingScript>(s => { s.manualPos = true; s.myX = 640; s.myY = 350; })
+                .With<DisableLoadingText>();
             for (int slot = 1; slot <= 3; slot++)
                 Text("Slot" + slot + "Text", Button("Slot" + slot + "Button", save), "empty slot");
             Button("OpenDeleteButton", save);
-            GameObject delete = Obj("DeleteSaveMenu", holder).With<ScalingScript>();
+            GameObject delete = Obj("DeleteSaveMenu", holder).With<ScalingScript>(s => { s.manualPos = true; s.myX = 640; s.myY = 400; });
             for (int slot = 1; slot <= 3; slot++)
                 Button("Delete" + slot + "Button", delete);
 
