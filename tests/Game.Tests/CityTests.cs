@@ -92,6 +92,7 @@ namespace Game.Tests
             foreach (string friend in new[] { "FriendMerc1Raider", "FriendMerc2Captain", "FriendMerc3Warrior", "Player2" })
                 Assert.True(game.Object(friend).activeInHierarchy, friend);
             Assert.Null(game.Object("Player3"));
+            game.NoErrors();
         }
 
         [Fact]
