@@ -28,7 +28,8 @@ namespace Play
             Text("LoadingText", canvas, "Loading...").GetComponent<Text>().color = new Color32(255, 255, 255, 0);
             Obj("LevelImage", canvas).With<Image>();
             HealthBar("CurrentPlayerImageButton", canvas);
-            GameObject mainMenu = Obj("MainMenu", canvas).With<MainMenuSwitchOff>();
+            Obj("Title", canvas).With<Image>().With<MainMenuSwitchOff>();
+            GameObject mainMenu = Obj("MainMenu", canvas);
             Button("PlayButton", mainMenu).With<GameObjectNameDebug>();
             Text("VersionText", mainMenu).With<VersionNumber>();
 

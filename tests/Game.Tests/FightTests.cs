@@ -7,12 +7,13 @@ namespace Game.Tests
 {
     public class FightTests
     {
-        /// <summary>A new game walks into the Mine; the level image has lifted.</summary>
-        internal static GameRun InAFight(System.Action before = null)
+        /// <summary>A new game walks into the Mine (or the place that many columns east of the
+        /// start); the level image has lifted.</summary>
+        internal static GameRun InAFight(System.Action before = null, int placeColumn = 2)
         {
             GameRun game = GameRun.OnTheMap();
             before?.Invoke();
-            game.Step("Right", 2).Step("Up").Do("wait 1");
+            game.Step("Right", placeColumn).Step("Up").Do("wait 1");
             Assert.Equal("MineScene", game.Scene);
             return game.Do("wait 2.1");
         }
