@@ -255,8 +255,7 @@ public partial class Inventory : MonoBehaviour {
 
 	/// <summary>
 	/// Opens the detail panel for the selected shield with equip and upgrade enabled. Scrap is
-	/// enabled unless SelectedShield is exactly "none", since the string comparison is
-	/// case-sensitive.
+	/// enabled unless SelectedShield is "None".
 	/// </summary>
 	public void SelectShield()
 	{
@@ -264,7 +263,7 @@ public partial class Inventory : MonoBehaviour {
 		InventoryMenu.SetActive(false);
 		ShieldPanel.SetActive(true);
 		ScrapShieldButton.interactable = true;
-		if (SelectedShield == "none")
+		if (SelectedShield == "None")
 		{
 			ScrapShieldButton.interactable = false;
 		}
