@@ -72,7 +72,7 @@ public partial class Inventory : MonoBehaviour
             }
             LegendaryHammerInt++;
             LegendaryHammerButtonText.text = "x " + LegendaryHammerInt;
-            GameManager.instance.LegendarySwordInt = LegendaryHammerInt;
+            GameManager.instance.LegendaryHammerInt = LegendaryHammerInt;
             LegendaryHammerButton.SetActive(true);
         }
         else if (playerWeapon == "RareCleaver")
