@@ -354,9 +354,9 @@ public partial class Inventory : MonoBehaviour
             } else if(playerInventorySelected == 2){
                 skillLevel = GameManager.instance.playerTwoMeleeLevel;
             } else if(playerInventorySelected == 3){
-                skillLevel = GameManager.instance.playerTwoMeleeLevel;
+                skillLevel = GameManager.instance.playerThreeMeleeLevel;
             } else if(playerInventorySelected == 4) {
-                skillLevel = GameManager.instance.playerTwoMeleeLevel;
+                skillLevel = GameManager.instance.playerFourMeleeLevel;
             }
     }
 
@@ -367,9 +367,9 @@ public partial class Inventory : MonoBehaviour
         } else if(playerInventorySelected == 2){
             skillLevel = GameManager.instance.playerTwoRangedLevel;
         } else if(playerInventorySelected == 3){
-            skillLevel = GameManager.instance.playerTwoRangedLevel;
+            skillLevel = GameManager.instance.playerThreeRangedLevel;
         } else if(playerInventorySelected == 4) {
-            skillLevel = GameManager.instance.playerTwoRangedLevel;
+            skillLevel = GameManager.instance.playerFourRangedLevel;
         }
     }
 
@@ -380,9 +380,9 @@ public partial class Inventory : MonoBehaviour
             } else if(playerInventorySelected == 2){
                 skillLevel = GameManager.instance.playerTwoMagicLevel;
             } else if(playerInventorySelected == 3){
-                skillLevel = GameManager.instance.playerTwoMagicLevel;
+                skillLevel = GameManager.instance.playerThreeMagicLevel;
             } else if(playerInventorySelected == 4) {
-                skillLevel = GameManager.instance.playerTwoMagicLevel;
+                skillLevel = GameManager.instance.playerFourMagicLevel;
             }
     }
 
