@@ -111,6 +111,13 @@ public partial class Inventory : MonoBehaviour
                 LegendaryBattleAxeButton.SetActive(true);
 
             }
+            else if (playerWeapon == "LegendaryHammer")
+            {
+                LegendaryHammerInt = LegendaryHammerInt + 1;
+                LegendaryHammerButtonText.text = "x " + LegendaryHammerInt;
+                GameManager.instance.LegendaryHammerInt = LegendaryHammerInt;
+                LegendaryHammerButton.SetActive(true);
+            }
             else if (playerWeapon == "LegendaryCrossbow")
             {
                 // The GameManager field for this count is spelled LegendaryCrossBowInt, with a
@@ -1186,6 +1193,16 @@ public partial class Inventory : MonoBehaviour
 
                 }
 
+            }
+            else if (playerWeapon == "LegendaryHammer")
+            {
+                LegendaryHammerInt = LegendaryHammerInt - 1;
+                LegendaryHammerButtonText.text = "x " + LegendaryHammerInt;
+                GameManager.instance.LegendaryHammerInt = LegendaryHammerInt;
+                if (LegendaryHammerInt <= 0)
+                {
+                    LegendaryHammerButton.SetActive(false);
+                }
             }
             else if (playerWeapon == "LegendaryCrossbow")
             {
