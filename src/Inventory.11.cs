@@ -352,6 +352,9 @@ public partial class Inventory : MonoBehaviour
 		if (playerWeapon == "LegendaryBattleAxe") {
 			LegendaryBattleAxeButtonClick ();
 		} else
+		if (playerWeapon == "LegendaryHammer") {
+			LegendaryHammerButtonClick ();
+		} else
 		if (playerWeapon == "LegendaryCrossbow") {
 			LegendaryCrossbowButtonClick ();
 		} else
