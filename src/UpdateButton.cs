@@ -622,6 +622,8 @@ public class UpdateButton : MonoBehaviour {
             weaponButtonImage.sprite = resourceHolderScript.ProperNecro1Staff;
         else if (currentWeapon == "RareNecro1Staff")
             weaponButtonImage.sprite = resourceHolderScript.RareNecro1Staff;
+        else if (currentWeapon == "ExquisiteNecro1Staff")
+            weaponButtonImage.sprite = resourceHolderScript.ExquisiteNecro1Staff;
         else if (currentWeapon == "LegendaryNecro1Staff")
             weaponButtonImage.sprite = resourceHolderScript.LegendaryNecroStaff1;
         else if (currentWeapon == "CommonHealing2Staff")
