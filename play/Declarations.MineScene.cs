@@ -6,18 +6,6 @@ namespace Play
 {
     public static partial class Declarations
     {
-        /// <summary>The arrow controls, their mode button and the swipe hint.</summary>
-        static void ArrowControls(GameObject hud)
-        {
-            GameObject controls = Obj("ControlObject", hud);
-            Button("UpButton", controls).With<UpControls>();
-            Button("DownButton", controls).With<DownControls>();
-            Button("LeftButton", controls).With<LeftControls>();
-            Button("RightButton", controls).With<RightControls>();
-            Button("ControlButton", hud).With<ControlButton>();
-            Text("SwipeText", hud, "Swipe to move");
-        }
-
         /// <summary>The fight: the heroes on the west side, hired mercenaries behind them, the pools
         /// of summoned undead and spirit, and the fight's UI; BoardManager lays out the rest.</summary>
         static void MineScene()

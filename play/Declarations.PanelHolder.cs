@@ -13,13 +13,7 @@ namespace Play
                 .With<variousSounds>().With<Inventory>().With<Skills>().With<GUIitemsHolder>();
 
             GameObject hud = Obj("MainHUD", holder).With<MainHUDOnEnable>();
-            GameObject controls = Obj("ControlObject", hud);
-            Button("UpButton", controls).With<UpControls>();
-            Button("DownButton", controls).With<DownControls>();
-            Button("LeftButton", controls).With<LeftControls>();
-            Button("RightButton", controls).With<RightControls>();
-            Button("ControlButton", hud).With<ControlButton>();
-            Text("SwipeText", hud, "Swipe to move");
+            ArrowControls(hud);
             Button("MuteButton", hud).With<MuteButton>();
             Text("SkillButtonText", Button("SkillButton", hud).With<SkillButtonScript>(), "Skills");
             Button("InventoryButton", hud).With<VariousSoundsSmall>().With<EnabledClick>();

@@ -50,6 +50,18 @@ namespace Play
 
         static GameObject Button(string name, GameObject parent) { return Obj(name, parent).With<Image>().With<Button>(); }
 
+        /// <summary>The arrow controls, their mode button and the swipe hint.</summary>
+        static void ArrowControls(GameObject hud)
+        {
+            GameObject controls = Obj("ControlObject", hud);
+            Button("UpButton", controls).With<UpControls>();
+            Button("DownButton", controls).With<DownControls>();
+            Button("LeftButton", controls).With<LeftControls>();
+            Button("RightButton", controls).With<RightControls>();
+            Button("ControlButton", hud).With<ControlButton>();
+            Text("SwipeText", hud, "Swipe to move");
+        }
+
         /// <summary>A panel holds a UI object for each UI field of its script that no object of
         /// the hierarchy answers yet, so the wiring by name finds one.</summary>
         static void UiFor<T>(GameObject holder, params string[] except) where T : MonoBehaviour

@@ -15,7 +15,6 @@ namespace UnityEngine
     {
         public bool enabled = true;
         public int sortingOrder;
-        public string sortingLayerName = "Default";
 
         public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
     }
@@ -25,7 +24,6 @@ namespace UnityEngine
         public Sprite sprite;
         public Color color = Color.white;
         public bool flipX;
-        public bool flipY;
 
         /// <summary>A placeholder sprite is one unit square; z extent 0.1.</summary>
         public override Bounds bounds
@@ -45,8 +43,6 @@ namespace UnityEngine
         public readonly List<string> triggers = new List<string>();
 
         public void SetTrigger(string name) { triggers.Add(name); }
-
-        public void Play(string stateName) { triggers.Add(stateName); }
     }
 
     public class AudioSource : Behaviour
@@ -54,23 +50,14 @@ namespace UnityEngine
         public AudioClip clip;
         public bool loop;
         public bool mute;
-        public float volume = 1f;
-        public float pitch = 1f;
-        public bool playOnAwake = true;
-        /// <summary>How often Play was called.</summary>
-        public int plays;
-
         public bool isPlaying { get; private set; }
 
-        public void Play() { isPlaying = clip != null; plays++; }
-
-        public void Stop() { isPlaying = false; }
+        public void Play() { isPlaying = clip != null; }
     }
 
     public class Camera : Behaviour
     {
         public float orthographicSize = 5f;
-        public bool orthographic = true;
 
         /// <summary>The first active, enabled Camera on an object tagged MainCamera.</summary>
         public static Camera main

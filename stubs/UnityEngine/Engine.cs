@@ -14,7 +14,6 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal MonoBehaviour owner;
-        internal string methodName;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal bool done;
         internal double resumeAt;
@@ -67,7 +66,7 @@ namespace UnityEngine
             objects.Clear(); scripts.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); loads.Clear();
             sceneNames.Clear(); scenes.Clear(); gone.Clear(); prefabBuilders.Clear(); prefabs.Clear(); placeholders.Clear(); errors.Clear();
             pendingLoad = null; now = 0; frame = 0; collecting = null; buildingPrefab = false;
-            Time.time = 0; Time.frameCount = 0; Time.deltaTime = FrameTime;
+            Time.time = 0; Time.deltaTime = FrameTime;
             ActiveScene = new Scene();
             Screen.Reset(); Input.Reset(); PlayerPrefs.Reset(); Physics2D.Reset();
             Random.InitState(seed);
@@ -80,8 +79,6 @@ namespace UnityEngine
         }
 
         public static void DeclarePrefab(string name, Func<GameObject> build) { prefabBuilders[name] = build; }
-
-        internal static string SceneName(int index) { return sceneNames[index]; }
 
         internal static bool IsEngineType(Type t) { return t.Assembly == typeof(Engine).Assembly; }
 
@@ -157,7 +154,7 @@ namespace UnityEngine
                     else
                     {
                         if (mb.awoken && mb.enabled) Call(mb, "OnDisable");
-                        StopCoroutines(mb, null);
+                        StopCoroutines(mb);
                     }
                 }
             }
@@ -187,7 +184,7 @@ namespace UnityEngine
             try
             {
                 object result = m.Invoke(target, m.GetParameters().Length == 0 ? null : args);
-                if (result is IEnumerator routine && name != "GetEnumerator") StartCoroutine(target, routine, name);
+                if (result is IEnumerator routine && name != "GetEnumerator") StartCoroutine(target, routine);
                 return result;
             }
             catch (TargetInvocationException e) { LogException(e.InnerException); }
@@ -241,19 +238,6 @@ namespace UnityEngine
             var created = new GameObject(last);
             if (parent != null) created.transform.SetParent(parent.transform, false);
             return created;
-        }
-
-        /// <summary>For the host: an object by name or path, active or not.</summary>
-        public static GameObject FindAny(string name)
-        {
-            string[] parts = name.Split('/');
-            return SceneObjects.FirstOrDefault(g =>
-            {
-                Transform t = g.transform;
-                for (int i = parts.Length - 1; i >= 0; i--, t = t.parent)
-                    if (t == null || t.gameObject.name != parts[i]) return false;
-                return true;
-            });
         }
 
         // ---------------------------------------------------------------- building and copying
@@ -438,24 +422,24 @@ namespace UnityEngine
 
         // ---------------------------------------------------------------- coroutines and Invoke
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string name)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             if (!owner.gameObject.activeInHierarchy)
             {
                 Debug.LogError("Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            var co = new Coroutine { owner = owner, methodName = name };
+            var co = new Coroutine { owner = owner };
             co.stack.Push(routine);
             coroutines.Add(co);
             Advance(co);
             return co;
         }
 
-        internal static void StopCoroutines(MonoBehaviour owner, string name)
+        internal static void StopCoroutines(MonoBehaviour owner)
         {
             foreach (Coroutine co in coroutines)
-                if (co.owner == (object)owner && (name == null || co.methodName == name)) co.done = true;
+                if (co.owner == (object)owner) co.done = true;
         }
 
         static bool Ready(Coroutine co)
@@ -495,16 +479,6 @@ namespace UnityEngine
             invokes.Add((owner, method, now + time));
         }
 
-        internal static void CancelInvoke(MonoBehaviour owner, string method)
-        {
-            invokes.RemoveAll(i => i.owner == (object)owner && (method == null || i.method == method));
-        }
-
-        internal static bool IsInvoking(MonoBehaviour owner, string method)
-        {
-            return invokes.Any(i => i.owner == (object)owner && i.method == method);
-        }
-
         // ---------------------------------------------------------------- scenes
 
         internal static void RequestLoad(string name)
@@ -542,7 +516,6 @@ namespace UnityEngine
         {
             frame++;
             now += FrameTime;
-            Time.frameCount = frame;
             Time.time = (float)now;
             Time.deltaTime = FrameTime;
 

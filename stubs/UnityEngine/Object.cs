@@ -17,8 +17,6 @@ namespace UnityEngine
 
         public virtual string name { get { return objectName; } set { objectName = value; } }
 
-        public int GetInstanceID() { return id; }
-
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
         static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.isDestroyed; }
@@ -60,22 +58,12 @@ namespace UnityEngine
             return (T)Engine.Instantiate(original, position, rotation, null);
         }
 
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
-        {
-            return (T)Engine.Instantiate(original, null, null, parent);
-        }
-
         public static Object[] FindObjectsOfType(Type type)
         {
             if (type == typeof(GameObject))
                 return Engine.SceneObjects.Where(g => g.activeInHierarchy).ToArray<Object>();
             return Engine.SceneObjects.Where(g => g.activeInHierarchy)
                 .SelectMany(g => g.components).Where(c => type.IsInstanceOfType(c)).ToArray<Object>();
-        }
-
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            return FindObjectsOfType(typeof(T)).OfType<T>().FirstOrDefault();
         }
     }
 
@@ -115,8 +103,6 @@ namespace UnityEngine
             }
         }
 
-        public bool isStatic { get; set; }
-
         public void SetActive(bool value)
         {
             if (activeSelfField == value) return;
@@ -124,8 +110,6 @@ namespace UnityEngine
             activeSelfField = value;
             if (was != activeInHierarchy) Engine.ActivationChanged(this, !was);
         }
-
-        public bool CompareTag(string otherTag) { return tag == otherTag; }
 
         internal T AddInternal<T>(T c) where T : Component
         {
@@ -182,8 +166,6 @@ namespace UnityEngine
 
         public static GameObject FindGameObjectWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
 
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
             return Engine.SceneObjects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
@@ -207,8 +189,6 @@ namespace UnityEngine
         public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
 
         public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
-
-        public bool CompareTag(string otherTag) { return gameObject.tag == otherTag; }
     }
 
     public class Behaviour : Component
@@ -235,7 +215,7 @@ namespace UnityEngine
 
         public static void print(object message) { Debug.Log(message); }
 
-        public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
+        public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 
         public Coroutine StartCoroutine(string methodName)
         {
@@ -245,22 +225,10 @@ namespace UnityEngine
                 Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
                 return null;
             }
-            return Engine.StartCoroutine(this, (IEnumerator)method.Invoke(this, null), methodName);
+            return Engine.StartCoroutine(this, (IEnumerator)method.Invoke(this, null));
         }
 
-        public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName); }
-
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-
-        public void StopAllCoroutines() { Engine.StopCoroutines(this, null); }
-
         public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time); }
-
-        public void CancelInvoke() { Engine.CancelInvoke(this, null); }
-
-        public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-
-        public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
     }
 
     [AttributeUsage(AttributeTargets.Field)]

@@ -12,14 +12,11 @@ namespace UnityEngine
     {
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; } = Engine.FrameTime;
-        public static int frameCount { get; internal set; }
     }
 
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message); }
-
-        public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
 
         public static void LogError(object message)
         {
@@ -35,7 +32,7 @@ namespace UnityEngine
 
     public struct Resolution
     {
-        public int width, height, refreshRate;
+        public int width, height;
         public override string ToString() { return width + " x " + height; }
     }
 
@@ -55,7 +52,7 @@ namespace UnityEngine
         public static bool autorotateToLandscapeLeft { get; set; } = true;
         public static bool autorotateToLandscapeRight { get; set; } = true;
 
-        public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
+        public static Resolution currentResolution { get { return new Resolution { width = width, height = height }; } }
 
         public static Resolution[] resolutions { get { return new[] { currentResolution }; } }
 
@@ -84,7 +81,6 @@ namespace UnityEngine
     {
         public Vector2 position;
         public TouchPhase phase;
-        public int fingerId;
     }
 
     /// <summary>The host sets what the player's hands do (mouse position, touches, device turn).</summary>
@@ -94,7 +90,6 @@ namespace UnityEngine
         public static DeviceOrientation deviceOrientation { get; set; }
         public static Touch[] touches { get; set; } = new Touch[0];
         public static int touchCount { get { return touches.Length; } }
-        public static Touch GetTouch(int index) { return touches[index]; }
 
         internal static void Reset()
         {
@@ -167,7 +162,6 @@ namespace UnityEngine
         public static string GetString(string key, string defaultValue = "") { return Get(key, defaultValue); }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
         public static void DeleteKey(string key) { if (Values.Remove(key)) dirty = true; }
-        public static void DeleteAll() { Values.Clear(); dirty = true; }
 
         public static void Save()
         {
@@ -196,11 +190,6 @@ namespace UnityEngine
             GameObject prefab = Engine.FindPrefab(path, false);
             if (prefab != null) return prefab;
             return Engine.Placeholder(typeof(RuntimeAnimatorController), path);
-        }
-
-        public static T Load<T>(string path) where T : Object
-        {
-            return Engine.FindPrefab(path, false) as T ?? (T)Engine.Placeholder(typeof(T), path);
         }
     }
 }

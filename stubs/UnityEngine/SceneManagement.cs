@@ -6,7 +6,6 @@ namespace UnityEngine.SceneManagement
     {
         public string name { get; internal set; }
         public int buildIndex { get; internal set; }
-        public bool IsValid() { return name != null; }
     }
 
     public static class SceneManager
@@ -14,8 +13,6 @@ namespace UnityEngine.SceneManagement
         public static Scene GetActiveScene() { return Engine.ActiveScene; }
 
         public static void LoadScene(string sceneName) { Engine.RequestLoad(sceneName); }
-
-        public static void LoadScene(int sceneBuildIndex) { Engine.RequestLoad(Engine.SceneName(sceneBuildIndex)); }
 
         public static AsyncOperation LoadSceneAsync(string sceneName) { return Engine.LoadAsync(sceneName); }
     }

@@ -23,8 +23,6 @@ namespace UnityEngine
 
         public int childCount { get { return children.Count; } }
 
-        public Transform GetChild(int index) { return children[index]; }
-
         public Vector3 localPosition { get { return local; } set { local = value; } }
 
         public Vector3 position
@@ -42,10 +40,6 @@ namespace UnityEngine
         public Quaternion rotation { get { return Quaternion.Euler(euler); } set { euler = value.eulerAngles; } }
 
         public void Rotate(float x, float y, float z) { euler += new Vector3(x, y, z); }
-
-        public void Rotate(Vector3 eulers) { euler += eulers; }
-
-        public void Translate(Vector3 translation) { position += translation; }
 
         static Vector3 Inverse(Vector3 v)
         {
@@ -100,6 +94,5 @@ namespace UnityEngine
     public class RectTransform : Transform
     {
         public Vector2 sizeDelta = new Vector2(100, 100);
-        public Vector2 anchoredPosition { get { return localPosition; } set { localPosition = new Vector3(value.x, value.y, localPosition.z); } }
     }
 }
