@@ -18,8 +18,6 @@ namespace UnityEngine
         internal bool done;
         internal double resumeAt;
         internal int readyFrame;
-        internal Coroutine waitFor;
-        internal AsyncOperation waitOp;
     }
 
     public static class Engine
@@ -177,18 +175,15 @@ namespace UnityEngine
 
         /// <summary>Sends a message as Unity does: the method by name, any visibility; an exception
         /// is logged and the game goes on. A message that returns IEnumerator runs as a coroutine.</summary>
-        public static object Call(MonoBehaviour target, string name, params object[] args)
+        public static void Call(MonoBehaviour target, string name, params object[] args)
         {
             MethodInfo m = FindMethod(target.GetType(), name);
-            if (m == null || target.isDestroyed) return null;
+            if (m == null || target.isDestroyed) return;
             try
             {
-                object result = m.Invoke(target, m.GetParameters().Length == 0 ? null : args);
-                if (result is IEnumerator routine && name != "GetEnumerator") StartCoroutine(target, routine);
-                return result;
+                if (m.Invoke(target, m.GetParameters().Length == 0 ? null : args) is IEnumerator routine) StartCoroutine(target, routine);
             }
             catch (TargetInvocationException e) { LogException(e.InnerException); }
-            return null;
         }
 
         public static void SendMessage(GameObject go, string name, object arg)
@@ -444,8 +439,6 @@ namespace UnityEngine
 
         static bool Ready(Coroutine co)
         {
-            if (co.waitFor != null) return co.waitFor.done;
-            if (co.waitOp != null) return co.waitOp.isDone;
             return frame >= co.readyFrame && now >= co.resumeAt - 1e-6;
         }
 
@@ -465,11 +458,9 @@ namespace UnityEngine
                     continue;
                 }
                 object y = top.Current;
-                co.waitFor = null; co.waitOp = null; co.resumeAt = 0; co.readyFrame = frame + 1;
+                co.resumeAt = 0; co.readyFrame = frame + 1;
                 if (y is IEnumerator nested) { co.stack.Push(nested); continue; }
                 if (y is WaitForSeconds w) co.resumeAt = now + w.seconds;
-                else if (y is Coroutine other) co.waitFor = other;
-                else if (y is AsyncOperation op) co.waitOp = op;
                 return;
             }
         }
