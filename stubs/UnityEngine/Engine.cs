@@ -56,7 +56,7 @@ namespace UnityEngine
 
         /// <summary>A new program run: no objects, no scenes or prefabs, time 0, statics of the
         /// game's scripts cleared, PlayerPrefs read again from its file.</summary>
-        public static void Reset(int seed = 0)
+        public static void Reset()
         {
             foreach (Type t in scriptTypes)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -67,7 +67,7 @@ namespace UnityEngine
             Time.time = 0; Time.deltaTime = FrameTime;
             ActiveScene = new Scene();
             Screen.Reset(); Input.Reset(); PlayerPrefs.Reset(); Physics2D.Reset();
-            Random.InitState(seed);
+            Random.InitState(0);
         }
 
         public static void DeclareScene(string name, Action build)
