@@ -1787,7 +1787,7 @@ public class ActionButtonMenu : MonoBehaviour
                 action3Button.interactable = false;
                 action4Button.interactable = false;
             }
-            else if (actionPoints == 1)
+            else
             {
                 action2Button.interactable = false;
                 action3Button.interactable = false;
@@ -1855,8 +1855,8 @@ public class ActionButtonMenu : MonoBehaviour
         }
         print("blockButton.IsInteractable (): " + blockButton.IsInteractable());
         // The block button is locked with no shield. With a shield it is unlocked unless the
-        // member already blocked this turn. The final branch re-enables a button that is already
-        // interactable, regardless of attemptedBlock.
+        // member already blocked this turn. The final branch keeps an already interactable button
+        // enabled only if this member has not blocked.
         if (playerShield == "None")
         {
             blockButton.interactable = false;
@@ -1879,7 +1879,7 @@ public class ActionButtonMenu : MonoBehaviour
         else 
         {
             print("blockbutton should be setting true now2");
-            blockButton.interactable = true;
+            blockButton.interactable = !PlayerScript.attemptedBlock;
         }
         // The labels depend only on the weapon class. A type not listed keeps the previous labels.
         if (playerWeaponType == "Sword" || playerWeaponType == "Axe" || playerWeaponType == "Blunt")
@@ -2025,9 +2025,7 @@ public class ActionButtonMenu : MonoBehaviour
                 // fails.
                 if (differenceFromPlayer.x > -5 && differenceFromPlayer.x < 5 && differenceFromPlayer.y > -5 && differenceFromPlayer.y < 5  && GameManager.instance.numberOfSpawns <6)
                 {
-                    // The counter goes up for every in-range attempt, including ones later refused
-                    // for lack of action points or an occupied tile.
-                    GameManager.instance.numberOfSpawns += 1;
+                    // The counter goes up only when a creature is actually summoned.
                     if (spawnFreeBlock == true && GameManager.instance.actionNumber == 2)
                         {
                             // The pool is exhausted once undeadNumber reaches the array length.
@@ -2045,6 +2043,7 @@ public class ActionButtonMenu : MonoBehaviour
                                 FriendScript = theUndead[undeadNumber].GetComponentInChildren<Friend>();
                                 FriendScript.CheckWhenSummoned();
                                 undeadNumber += 1;
+                                GameManager.instance.numberOfSpawns += 1;
                                 // DecreaseAP is called once per point, so an undead costs exactly
                                 // 2 points, matching the check above.
                                 PlayerScript.DecreaseAP();
@@ -2073,6 +2072,7 @@ public class ActionButtonMenu : MonoBehaviour
                                     FriendScript = theSpirits[spiritNumber].GetComponentInChildren<Friend>();
                                     FriendScript.CheckWhenSummoned();
                                     spiritNumber += 1;
+                                    GameManager.instance.numberOfSpawns += 1;
                                     // A spirit costs 3 points, again one DecreaseAP call per
                                     // point.
                                     PlayerScript.DecreaseAP();

@@ -206,7 +206,7 @@ namespace Game.Tests
             game.Do("call ActionButtonMenu.ActionFour", "call ActionButtonMenu.InstantiateRangeBox", "wait 0.1", "click FloorTile(Clone)@2,2", "wait 0.1");
             Assert.True(game.Object("SpiritSlot1").activeSelf);
             Assert.Equal(0, game.Get<int>("GameManager.actionPoints"));
-            Assert.Equal(3, game.Get<int>("GameManager.numberOfSpawns"));
+            Assert.Equal(2, game.Get<int>("GameManager.numberOfSpawns"));
             game.NoErrors();
         }
 
