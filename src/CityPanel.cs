@@ -275,6 +275,7 @@ public class CityPanel : MonoBehaviour
         else
         {
             mercPanelText.text = "Gather a band of mercenaries that will fight for you until they die, for a mere 5 gold coins!";
+            mercButton.interactable = true;
         }
     }
     
@@ -306,7 +307,7 @@ public class CityPanel : MonoBehaviour
     /// </summary>
     public void Heal10Gold()
     {
-        if (GameManager.instance.playerGold >= 2)
+        if (GameManager.instance.playerGold >= 10)
         {
             print("Player1HP: " + GameManager.instance.playerHitPoints);
 
@@ -333,7 +334,7 @@ public class CityPanel : MonoBehaviour
 
             // Gold is taken only after healing succeeds. The else branch changes nothing but the
             // message.
-            GameManager.instance.playerGold -= 2;
+            GameManager.instance.playerGold -= 10;
 
 
             // The city panel is shown again only on success. On failure the heal panel stays open

@@ -24,7 +24,7 @@ namespace Game.Tests
             Assert.Equal(10f, game.Get<float>("GameManager.playerHitPoints"));
             Assert.True(game.Object("HealPanel").activeSelf);
 
-            GameManager.instance.playerGold = 5;
+            GameManager.instance.playerGold = 12;
             GameManager.instance.P2ActiveForever = true;
             GameManager.instance.playerTwoHitPoints = 4;
             GameManager.instance.playerThreeHitPoints = 4;
@@ -32,7 +32,7 @@ namespace Game.Tests
             Assert.Equal(30f, game.Get<float>("GameManager.playerHitPoints"));
             Assert.Equal(30f, game.Get<float>("GameManager.playerTwoHitPoints"));
             Assert.Equal(4f, game.Get<float>("GameManager.playerThreeHitPoints"));
-            Assert.Equal(3f, game.Get<float>("GameManager.playerGold"));
+            Assert.Equal(2f, game.Get<float>("GameManager.playerGold"));
             Assert.False(game.Object("HealPanel").activeSelf);
             Assert.True(game.Object("CityPanel").activeSelf);
             game.NoErrors();
@@ -82,6 +82,10 @@ namespace Game.Tests
             Assert.False(game.Component<Button>("MercButton").interactable);
             game.Do("call CityPanel.CloseMercPanel", "call CityPanel.OpenMercPanel");
             Assert.Equal("Your band of mercenaries is already full.", Says(game, "MercPanelText"));
+            GameManager.instance.merc2Active = false;
+            game.Do("call CityPanel.CloseMercPanel", "call CityPanel.OpenMercPanel");
+            Assert.True(game.Component<Button>("MercButton").interactable);
+            GameManager.instance.merc2Active = true;
             game.Do("call CityPanel.CloseMercPanel", "call CityPanel.OpenHirePanel", "call CityPanel.HirePartyMember");
             Assert.Equal(0f, game.Get<float>("GameManager.playerGold"));
 
