@@ -159,7 +159,7 @@ public class ClickedHealthBars : MonoBehaviour {
         //we disable and then re-enable the player script so that the movement will stop when we are attacking and will continue
         //when we are not.  this way, the player will not automatically continue running at the enemy or whatever location we clicked on
         playerScript.enabled = false;
-        StartCoroutine("ReEnableEnabled");
+        playerScript.StartCoroutine(ReEnableEnabled());
 
         GameManager.instance.clickedGameObject = gameObject;
         UpdateClickedHPBar();
@@ -167,8 +167,8 @@ public class ClickedHealthBars : MonoBehaviour {
 
 
     /// <summary>
-    /// Runs on this character's object, so if that object is disabled or destroyed within the half
-    /// second, the player script is never turned back on.
+    /// Runs on the player's object, so the player script is turned back on even if this character
+    /// is disabled or destroyed within the half second.
     /// </summary>
     protected IEnumerator ReEnableEnabled() {
         yield return new WaitForSeconds(0.5f);
@@ -206,7 +206,7 @@ public class ClickedHealthBars : MonoBehaviour {
             if (Input.deviceOrientation == DeviceOrientation.LandscapeRight || Input.deviceOrientation == DeviceOrientation.LandscapeLeft) {
 
                 // Places the bar 224 units below the full screen height; other orientations such
-                // as FaceUp or Unknown leave it where it was.
+                // as FaceUp or Unknown put it at y = 120 below.
                 clickedHPBar.transform.position = new Vector3(clickedHPBar.transform.position.x,
                     Screen.currentResolution.height - 224, clickedHPBar.transform.position.z);
                 print("*****Device orientation should be DeviceOreintation.LandscapeLeft/Right: " + Input.deviceOrientation + " and is at: " + clickedHPBar.transform.position);
@@ -247,10 +247,12 @@ public class ClickedHealthBars : MonoBehaviour {
             }
 
 
-            // This always puts the bar back at y = 120, so the landscape position set above is
-            // overwritten on every update.
-            clickedHPBar.transform.position = new Vector3(clickedHPBar.transform.position.x,
-                120, clickedHPBar.transform.position.z);
+            // Outside landscape this puts the bar back at y = 120; the landscape position set above
+            // is kept.
+            if (Input.deviceOrientation != DeviceOrientation.LandscapeRight && Input.deviceOrientation != DeviceOrientation.LandscapeLeft) {
+                clickedHPBar.transform.position = new Vector3(clickedHPBar.transform.position.x,
+                    120, clickedHPBar.transform.position.z);
+            }
 
 
 
