@@ -52,8 +52,8 @@ public class ControlButton : MonoBehaviour {
 
     //in this case we have attached it to the ControlObject
     public void CycleControls() {
-        // Flips the stored mode and the visible controls together. The swipe hint is never hidden
-        // again when switching back to arrows.
+        // Flips the stored mode and the visible controls together. The swipe hint is shown in swipe
+        // mode and hidden again when switching back to arrows.
         if (GameManager.instance.controlModeArrow) {
             controlObject.SetActive(false);
 
@@ -71,6 +71,8 @@ public class ControlButton : MonoBehaviour {
 
             controlObject.SetActive(true);
             GameManager.instance.controlModeArrow = true;
+
+            swipeText.SetActive(false);
 
             //here we are converting from the normalized rgb, from a value between 0-1, to a value that we are more used to.  a value between 0-255
             controlButton.GetComponent<Image>().color = new Color32(0, 0, 0, 255);
