@@ -356,7 +356,7 @@ public class Enemy : MovingObject
 
         if (GameManager.instance.playerOneLevel > 1 && GameManager.instance.P3ActiveForever)
         {
-                enemyActualHp = enemyActualHp * Random.Range(1, 2);
+                enemyActualHp = enemyActualHp * Random.Range(1f, 2f);
         }
 
         // The Pyramid scene overrides both rules above.
@@ -736,7 +736,7 @@ public class Enemy : MovingObject
 		// enemy.
 		if (rangedEnemy && targetInRange)
             {
-                if (enemyHp > 0 || enemyActualHp > 0 || !enemyAlreadyDead)
+                if (enemyHp > 0 && !enemyAlreadyDead)
                 {
 					RangedAttack();
 				}
@@ -762,8 +762,8 @@ public class Enemy : MovingObject
 	                    xDir = target.position.x > transform.position.x ? 1 : -1; 
 	                }
 				
-				//Check if we are alive OR enemyActualHp
-                if (enemyHp > 0 || enemyActualHp > 0 || !alreadyDead2)
+				//Check if we are alive
+                if (enemyHp > 0 && !alreadyDead2)
                 {AttemptMove<Player>(xDir, yDir);}
 			
 				//Chose a direction
@@ -1509,9 +1509,9 @@ public class Enemy : MovingObject
 				    }
 				    else if(weaponType == "Sword" || weaponType == "Axe" || weaponType == "Blunt" || weaponType == "Bow" || weaponType == "Crossbow")
 				    {
-					    // Plain hit: for every weapon in the list the roll adds twice rangedLevel,
-					    // with the same above-30 rule as the staffs.
-					    if (Random.Range(0, 100)+rangedLevel*2 > 30)
+					    // Plain hit: the roll adds twice meleeLevel for melee weapons and twice
+					    // rangedLevel for bows, with the same above-30 rule as the staffs.
+					    if (Random.Range(0, 100)+((weaponType == "Bow" || weaponType == "Crossbow") ? rangedLevel : meleeLevel)*2 > 30)
 						{
 							print("enemyHp -=: " + (weaponDamage * (1+(weaponLevel/10))));
 						enemyHp = enemyHp - (weaponDamage * (1+(weaponLevel/10)));
@@ -2040,6 +2040,7 @@ public class Enemy : MovingObject
             {
                 weaponDamage = GameManager.instance.playerOneWeaponPower;
                 weaponLevel = GameManager.instance.playerOneMeleeLevel;
+                weaponType = GameManager.instance.playerOneWeaponType;
                 armorPower = GameManager.instance.playerOneArmorPower;
                 armor = GameManager.instance.playerOneArmor;
             }
@@ -2047,6 +2048,7 @@ public class Enemy : MovingObject
             {
                 weaponDamage = GameManager.instance.playerTwoWeaponPower;
                 weaponLevel = GameManager.instance.playerTwoMeleeLevel;
+                weaponType = GameManager.instance.playerTwoWeaponType;
                 armor = GameManager.instance.playerTwoArmor;
                 armorPower = GameManager.instance.playerTwoArmorPower;
             }
@@ -2054,6 +2056,7 @@ public class Enemy : MovingObject
             {
                 weaponDamage = GameManager.instance.playerThreeWeaponPower;
                 weaponLevel = GameManager.instance.playerThreeMeleeLevel;
+                weaponType = GameManager.instance.playerThreeWeaponType;
                 armorPower = GameManager.instance.playerThreeArmorPower;
                 armor = GameManager.instance.playerThreeArmor;
             }
@@ -2061,6 +2064,7 @@ public class Enemy : MovingObject
             {
                 weaponDamage = GameManager.instance.playerFourWeaponPower;
                 weaponLevel = GameManager.instance.playerFourMeleeLevel;
+                weaponType = GameManager.instance.playerFourWeaponType;
                 armorPower = GameManager.instance.playerFourArmorPower;
                 armor = GameManager.instance.playerFourArmor;
             }
@@ -2083,8 +2087,7 @@ public class Enemy : MovingObject
             // The enhancement multiplies inside the level term: 10 damage, level 5 and factor 1.2
             // give 10 × 1.6 = 16.
             enemyHp = enemyHp - (weaponDamage * (1 + ((weaponLevel*enhanceMelee) / 10)));
-            // weaponType is not reloaded here; it holds what this enemy's last OnMouseDown loaded,
-            // and if nothing was loaded no effect applies.
+            // weaponType is reloaded above for the current player and picks the status effect.
             if (weaponType == "Sword")
             {
                 if (Random.Range(0,99) > bleedResistance)

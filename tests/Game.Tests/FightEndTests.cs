@@ -102,12 +102,23 @@ namespace Game.Tests
         [Fact]
         public void ABleedingEnemyLosesATenthOfItsHitPointsOnItsTurn()
         {
-            using var game = InAFight();
-            Enemy enemy = EnemyAt(8, 7);
-            enemy.bleedCount = 1;
-            EndTheTurn(game, 0);
-            Assert.Equal(enemy.enemyMaxHp * 0.9f, enemy.enemyHp, 3);
-            Assert.Equal(0, enemy.bleedCount);
+            using (var game = InAFight())
+            {
+                Enemy enemy = EnemyAt(8, 7);
+                enemy.bleedCount = 1;
+                EndTheTurn(game, 0);
+                Assert.Equal(enemy.enemyMaxHp * 0.9f, enemy.enemyHp, 3);
+                Assert.Equal(0, enemy.bleedCount);
+            }
+            using (var game = InAFight())
+            {
+                Enemy enemy = EnemyAt(2, 3);
+                enemy.enemyHp = enemy.enemyMaxHp / 20;
+                enemy.bleedCount = 1;
+                EndTheTurn(game, 0);
+                Assert.Equal(30f, game.Get<float>("GameManager.playerHitPoints"));
+                Assert.False(enemy.gameObject.activeSelf);
+            }
         }
 
         [Fact]
