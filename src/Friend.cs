@@ -455,11 +455,11 @@ public class Friend : MovingObject
     public void RangedAttack()
     {
         // Acts only while the unit is active and player one's action points are 0. The target must
-        // carry a Player component.
+        // carry an Enemy component.
         if (this.gameObject.activeSelf && GameManager.instance.actionPoints == 0)
         {
-            PlayerScript = target.GetComponent<Player>();
-            PlayerScript.LoseHitPoints(playerHitPointDamage);
+            anEnemyScript = target.GetComponent<Enemy>();
+            anEnemyScript.LoseHitPoints(playerHitPointDamage);
             animator.SetTrigger("enemyAttack");
             SoundManager.instance.RandomizeSfx(enemyAttack1, enemyAttack2);
         }
@@ -535,12 +535,11 @@ public class Friend : MovingObject
             shootingPlayerSpriteRendererArmor = GameObject.Find("Player/Armor").GetComponent<SpriteRenderer>();
             shootingPlayerSpriteRendererShield = GameObject.Find("Player/Shield").GetComponent<SpriteRenderer>();
 
-            // A stored buff replaces the weapon power once and is then consumed. Healing Staff
-            // users keep the buff.
+            // A stored buff replaces the weapon power for this click. Actions on friendlies do not
+            // consume it.
             if (GameManager.instance.playerOneBuffed && weaponType != "Healing Staff") //Allow future support options
             {
                 weaponDamage = GameManager.instance.playerOneWeaponPowerBuffed;
-                GameManager.instance.playerOneBuffed = false;
             }
         }
         else if (GameManager.instance.currentPlayerCombat == "Player2")
@@ -568,7 +567,6 @@ public class Friend : MovingObject
             if (GameManager.instance.playerTwoBuffed && weaponType != "Healing Staff") //Allow future support options
             {
                 weaponDamage = GameManager.instance.playerTwoWeaponPowerBuffed;
-                GameManager.instance.playerTwoBuffed = false;
             }
         }
         else if (GameManager.instance.currentPlayerCombat == "Player3")
@@ -596,7 +594,6 @@ public class Friend : MovingObject
             if (GameManager.instance.playerThreeBuffed && weaponType != "Healing Staff") //Allow future support options
             {
                 weaponDamage = GameManager.instance.playerThreeWeaponPowerBuffed;
-                GameManager.instance.playerThreeBuffed = false;
             }
         }
         else if (GameManager.instance.currentPlayerCombat == "Player4")
@@ -624,7 +621,6 @@ public class Friend : MovingObject
             if (GameManager.instance.playerFourBuffed && weaponType != "Healing Staff") //Allow future support options
             {
                 weaponDamage = GameManager.instance.playerFourWeaponPowerBuffed;
-                GameManager.instance.playerFourBuffed = false;
             }
         }
 
