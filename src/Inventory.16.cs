@@ -368,8 +368,8 @@ public partial class Inventory : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The Proper Dagger handler writes only the name, damage and value fields. WeaponSpecialText
-	/// keeps whatever the last handler wrote.
+	/// The Proper Dagger handler writes the name, damage and value fields and clears
+	/// WeaponSpecialText, as it shows no special line.
 	/// </summary>
 	public void ProperDaggerButtonClick()
 	{
@@ -384,6 +384,7 @@ public partial class Inventory : MonoBehaviour {
 		WeaponNameText.text = "Proper Dagger";
 		WeaponPowerText.text = "Damage: " + (WeaponPower*(1 + (skillLevel/10)));
 		WeaponValueText.text = "Value: " + WeaponValue + " Gold";
+		WeaponSpecialText.text = "";
 	}
 
 	public void ProperOrcAxeButtonClick()
