@@ -29,8 +29,8 @@ public partial class Inventory : MonoBehaviour
 
         public void CommonDaggerButtonClick()
     {
-        // This handler does not write WeaponSpecialText, so the label keeps whatever the last
-        // weapon put there.
+        // The special text is cleared so an effect line from the previous weapon does not stay on
+        // screen.
         UpgradeWeaponButton.interactable = true;
         ChangeSkillLevelMelee();
         SelectedWeapon = "CommonDagger";
@@ -39,6 +39,7 @@ public partial class Inventory : MonoBehaviour
         WeaponNameText.text = "Common Dagger";
         WeaponPowerText.text = "Damage: " + WeaponPower * (1 + skillLevel/10);
         WeaponValueText.text = "Value: " + WeaponValue + " Gold";
+        WeaponSpecialText.text = string.Empty;
     }
 
         public void CommonOrcAxeButtonClick()
