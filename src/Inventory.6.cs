@@ -254,8 +254,9 @@ public partial class Inventory : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Opens the detail panel for the selected shield with equip and upgrade enabled. Scrap is
-	/// enabled unless SelectedShield is "None".
+	/// Opens the detail panel for the selected shield with equip enabled. Scrap is enabled unless
+	/// SelectedShield is "None". Upgrade stays as the shield's button handler set it, so a shield
+	/// with no upgrade (Legendary, the Exquisite ones but steel, no shield) cannot be paid for.
 	/// </summary>
 	public void SelectShield()
 	{
@@ -268,7 +269,6 @@ public partial class Inventory : MonoBehaviour {
 			ScrapShieldButton.interactable = false;
 		}
 		EquipShieldButton.interactable = true;
-		UpgradeShieldButton.interactable = true;
 		
 	}
 

@@ -57,8 +57,9 @@ public partial class Inventory : MonoBehaviour
     }
 
     /// <summary>
-    /// Picking an armour from the list turns on all three actions, unlike ShowEquipedArmor, which
-    /// turns them off.
+    /// Picking an armour from the list turns on scrap and equip, unlike ShowEquipedArmor, which
+    /// turns them off. Upgrade stays as the armour's button handler set it, so an armour with no
+    /// upgrade (legendary, exquisite full plate, half plate and tunic) cannot be paid for.
     /// </summary>
     public void SelectArmor()
     {
@@ -66,7 +67,6 @@ public partial class Inventory : MonoBehaviour
         armorPanel.SetActive(true);
         ScrapArmorButton.interactable = true;
         EquipArmorButton.interactable = true;
-        UpgradeArmorButton.interactable = true;
     }
 
 

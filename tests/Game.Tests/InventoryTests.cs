@@ -195,7 +195,7 @@ namespace Game.Tests
         [Fact]
         public void UpgradingMovesOneCopyATierUpForGold()
         {
-            using var game = Opened(gm => { gm.playerGold = 30; gm.playerOneLootLevel = 2; });
+            using var game = Opened(gm => { gm.playerGold = 30; gm.playerOneLootLevel = 2; gm.ExquisiteIronShieldInt = 1; });
             game.Do("call Inventory.OpenShieldScroll", "call Inventory.CommonWoodenShieldButtonClick", "call Inventory.SelectShield", "call Inventory.OpenUpgradeShieldPanel");
             Assert.Equal("Upgrade shield to Proper quality for 25 gold? Loot level 2 required.", Text(game, "UpgradeShieldText"));
             Assert.True(game.Component<Button>("ActualUpgradeShieldButton").interactable);
@@ -207,6 +207,9 @@ namespace Game.Tests
             Assert.Equal(1, game.Get<int>("GameManager.ProperWoodenShieldInt"));
             Assert.True(game.Object("ProperWoodenShieldButton").activeSelf);
             Assert.True(game.Object("InventoryMenu").activeSelf);
+
+            game.Do("call Inventory.OpenShieldScroll", "call Inventory.ExquisiteIronShieldButtonClick", "call Inventory.SelectShield");
+            Assert.False(game.Component<Button>("UpgradeShieldButton").interactable);
             game.NoErrors();
         }
 
