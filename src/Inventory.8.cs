@@ -6,14 +6,16 @@ public partial class Inventory : MonoBehaviour
 {
 
     /// <summary>
-    /// Scrap and Equip are left as they were, so they keep whatever state the previous selection
-    /// set.
+    /// Scrap and Equip are switched on here, so they do not keep whatever state the previous
+    /// selection set.
     /// </summary>
     public void CommonWoodenShieldButtonClick()
     {
         // Upgrade is switched on before the stats are filled in; nothing in this method checks
         // whether the shield can actually be upgraded.
         UpgradeShieldButton.interactable = true;
+        ScrapShieldButton.interactable = true;
+        EquipShieldButton.interactable = true;
         SelectedShield = "CommonWoodenShield";
         ShieldPower = 5;
         ShieldValue = 1;
