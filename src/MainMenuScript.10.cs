@@ -283,5 +283,7 @@ public partial class MainMenuScript : MonoBehaviour
 		PlayerPrefs.DeleteKey("Slot3CommonNecro1StaffInt");
 		PlayerPrefs.DeleteKey("Slot3CommonHealing2StaffInt");
 		PlayerPrefs.DeleteKey("Slot3CommonHealing1StaffInt");
+
+		PlayerPrefs.Save();
 	}
 }

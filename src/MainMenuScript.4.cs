@@ -13,9 +13,8 @@ public partial class MainMenuScript : MonoBehaviour
     public void DeleteSlot1()
     {
         // The label is set before any key is removed. The menu therefore shows the slot as empty
-        // even though the deletions below have not yet been written to disk. The method never
-        // calls PlayerPrefs.Save, so the removals persist only when Unity next writes its prefs,
-        // for example on a normal quit.
+        // before the deletions below have been made. The method calls PlayerPrefs.Save at the
+        // end, so the removals are written to disk without waiting for a normal quit.
         slot1Text.text = "empty slot";
 
         // Disabling the button keeps the slot from being deleted again until something re-enables
@@ -425,5 +424,7 @@ public partial class MainMenuScript : MonoBehaviour
         PlayerPrefs.DeleteKey("Slot1CommonNecro1StaffInt");
         PlayerPrefs.DeleteKey("Slot1CommonHealing2StaffInt");
         PlayerPrefs.DeleteKey("Slot1CommonHealing1StaffInt");
+
+        PlayerPrefs.Save();
     }
 }

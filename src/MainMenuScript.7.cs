@@ -357,9 +357,10 @@ public partial class MainMenuScript : MonoBehaviour {
         PlayerPrefs.DeleteKey("Slot2CommonNecro2StaffInt");
         PlayerPrefs.DeleteKey("Slot2CommonNecro1StaffInt");
         PlayerPrefs.DeleteKey("Slot2CommonHealing2StaffInt");
-        // This is the last key removed. The method does not call PlayerPrefs.Save itself, so when
-        // the deletions reach disk depends on Unity's normal flushing or on a later Save call.
         PlayerPrefs.DeleteKey("Slot2CommonHealing1StaffInt");
+
+        // The removals are written to disk at once, not only on a normal quit.
+        PlayerPrefs.Save();
 
 
     }
