@@ -35,9 +35,9 @@ public abstract class MovingObject : MonoBehaviour
 
         if (this.gameObject.name == "FriendUndead1(Clone)" || this.gameObject.name == "FriendUndead1" || this.gameObject.name == "FriendUndead2(Clone)" || this.gameObject.name == "FriendUndead2" || this.gameObject.name == "FriendSpirit1(Clone)" || this.gameObject.name == "FriendSpirit1" || this.gameObject.name == "FriendMerc1Raider" || this.gameObject.name == "FriendMerc2Captain" || this.gameObject.name == "FriendMerc3Warrior")
         {
-            // These named friendly units cast from the target tile with the second vector used as
-            // a direction, not as the end point, so the result can differ from the linecast below.
-            hit = Physics2D.Raycast(new Vector2(transform.position.x + xDir, transform.position.y + yDir), new Vector2(transform.position.x - xDir, transform.position.y - yDir), (int)blockingLayer);           
+            // These named friendly units cast back from the target tile toward the start, so the
+            // hit reported can differ from the linecast below.
+            hit = Physics2D.Raycast(end, start - end, (start - end).magnitude, blockingLayer);           
         }
         else
             hit = Physics2D.Linecast(start, end, blockingLayer);
