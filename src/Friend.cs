@@ -757,7 +757,7 @@ public class Friend : MovingObject
                     }
                 }
                 string myAnimation = "";
-                switch (Random.Range(1, 3))
+                switch (Random.Range(1, 4))
                 {
                 case 1:
                     myAnimation = "Smoke1";

@@ -83,8 +83,7 @@ public class Player : MovingObject
     public GameObject[] Players;
     /// <summary>
     /// Percentages subtracted from incoming damage in LoseHitPoints; shieldPower also raises the
-    /// block chance in AttemptBlock. Both are reloaded from GameManager in RealStart, and
-    /// HealAction4 overwrites armorPower with the caster's value.
+    /// block chance in AttemptBlock. Both are reloaded from GameManager in RealStart.
     /// </summary>
     private float armorPower;
     private float shieldPower;
@@ -1568,7 +1567,7 @@ public class Player : MovingObject
             }
             if (GameManager.instance.MStoneFound == 2) {
                 StartCoroutine(AnimateText("You've already found all other stones and gotten a sweet reward from this. Better go do some other stuff."));
-            }else {
+            }else if (!(GameManager.instance.MStoneFound == 1 && GameManager.instance.XStoneFound == 1 && GameManager.instance.TStoneFound == 1 && GameManager.instance.FStoneFound == 1)) {
                 StartCoroutine(AnimateText("This is one of the four magic Runestones spread throughout the Realm! Legend has it that he who finds all stones gains great strength!"));
             }
             if (GameManager.instance.MStoneFound == 1 && GameManager.instance.XStoneFound == 1 && GameManager.instance.TStoneFound == 1 && GameManager.instance.FStoneFound == 1) {
@@ -1592,7 +1591,7 @@ public class Player : MovingObject
 
             if (GameManager.instance.MStoneFound == 2) {
                 StartCoroutine(AnimateText("You've already found all other stones and gotten a sweet reward from this. Better go do some other stuff."));
-            }else {
+            }else if (!(GameManager.instance.MStoneFound == 1 && GameManager.instance.XStoneFound == 1 && GameManager.instance.TStoneFound == 1 && GameManager.instance.FStoneFound == 1)) {
                 StartCoroutine(AnimateText("This is one of the four magic Runestones spread throughout the Realm! Legend has it that he who finds all stones gains great strength!"));
             }
             if (GameManager.instance.MStoneFound == 1 && GameManager.instance.XStoneFound == 1 && GameManager.instance.TStoneFound == 1 && GameManager.instance.FStoneFound == 1) {
@@ -1613,7 +1612,7 @@ public class Player : MovingObject
             GameManager.instance.TStoneFound = 1;
             if (GameManager.instance.MStoneFound == 2) {
                 StartCoroutine(AnimateText("You've already found all other stones and gotten a sweet reward from this. Better go do some other stuff."));
-            }else {
+            }else if (!(GameManager.instance.MStoneFound == 1 && GameManager.instance.XStoneFound == 1 && GameManager.instance.TStoneFound == 1 && GameManager.instance.FStoneFound == 1)) {
                 StartCoroutine(AnimateText("This is one of the four magic Runestones spread throughout the Realm! Legend has it that he who finds all stones gains great strength!"));
             }
             if (GameManager.instance.MStoneFound == 1 && GameManager.instance.XStoneFound == 1 && GameManager.instance.TStoneFound == 1 && GameManager.instance.FStoneFound == 1) {
@@ -1634,7 +1633,7 @@ public class Player : MovingObject
             GameManager.instance.FStoneFound = 1;
             if (GameManager.instance.MStoneFound == 2) {
                 StartCoroutine(AnimateText("You've already found all other stones and gotten a sweet reward from this. Better go do some other stuff."));
-            }else {
+            }else if (!(GameManager.instance.MStoneFound == 1 && GameManager.instance.XStoneFound == 1 && GameManager.instance.TStoneFound == 1 && GameManager.instance.FStoneFound == 1)) {
                 StartCoroutine(AnimateText("This is one of the four magic Runestones spread throughout the Realm! Legend has it that he who finds all stones gains great strength!"));
             }
             if (GameManager.instance.MStoneFound == 1 && GameManager.instance.XStoneFound == 1 && GameManager.instance.TStoneFound == 1 && GameManager.instance.FStoneFound == 1) {
@@ -1971,6 +1970,7 @@ public class Player : MovingObject
 
         if (canHeal)
         {
+            float casterArmorPower = 0f;
             // The current combatant's GameManager fields supply the stats, and the same branch
             // selects PlayerScript and the caster's equipment, which plays the chop animation.
             if (GameManager.instance.currentPlayerCombat == "Player")
@@ -1979,7 +1979,7 @@ public class Player : MovingObject
                 magicLevel = GameManager.instance.playerOneMagicLevel;
                 actionPoints = GameManager.instance.actionPoints;
                 armor = GameManager.instance.playerOneArmor;
-                armorPower = GameManager.instance.playerOneArmorPower;
+                casterArmorPower = GameManager.instance.playerOneArmorPower;
                 weaponAnimationOtherPlayer = GameObject.Find("Player/Weapon");
                 armorAnimationOtherPlayer = GameObject.Find("Player/Armor");
                 shieldAnimationOtherPlayer = GameObject.Find("Player/Shield");
@@ -1991,7 +1991,7 @@ public class Player : MovingObject
                 magicLevel = GameManager.instance.playerTwoMagicLevel;
                 actionPoints = GameManager.instance.actionPointsP2;
                 armor = GameManager.instance.playerTwoArmor;
-                armorPower = GameManager.instance.playerTwoArmorPower;
+                casterArmorPower = GameManager.instance.playerTwoArmorPower;
                 weaponAnimationOtherPlayer = GameObject.Find("Player2/WeaponP2");
                 armorAnimationOtherPlayer = GameObject.Find("Player2/ArmorP2");
                 shieldAnimationOtherPlayer = GameObject.Find("Player2/ShieldP2");
@@ -2003,7 +2003,7 @@ public class Player : MovingObject
                 magicLevel = GameManager.instance.playerThreeMagicLevel;
                 actionPoints = GameManager.instance.actionPointsP3;
                 armor = GameManager.instance.playerThreeArmor;
-                armorPower = GameManager.instance.playerThreeArmorPower;
+                casterArmorPower = GameManager.instance.playerThreeArmorPower;
                 weaponAnimationOtherPlayer = GameObject.Find("Player3/WeaponP3");
                 armorAnimationOtherPlayer = GameObject.Find("Player3/ArmorP3");
                 shieldAnimationOtherPlayer = GameObject.Find("Player3/ShieldP3");
@@ -2015,18 +2015,21 @@ public class Player : MovingObject
                 magicLevel = GameManager.instance.playerFourMagicLevel;
                 actionPoints = GameManager.instance.actionPointsP4;
                 armor = GameManager.instance.playerFourArmor;
-                armorPower = GameManager.instance.playerFourArmorPower;
+                casterArmorPower = GameManager.instance.playerFourArmorPower;
                 weaponAnimationOtherPlayer = GameObject.Find("Player4/WeaponP4");
                 armorAnimationOtherPlayer = GameObject.Find("Player4/ArmorP4");
                 shieldAnimationOtherPlayer = GameObject.Find("Player4/ShieldP4");
                 PlayerScript = GameObject.Find("Player4").GetComponent<Player>();
             }
             // Wizard robes multiply magic by 1 plus 5% of armor power: armorPower 10 gives 1.5, so
-            // magicLevel 4 becomes 6. For other armor the multiplier keeps the value it last held
-            // in this instance.
+            // magicLevel 4 becomes 6. Other armor gives a multiplier of 1.
             if (armor == "commonWizardRobe" || armor == "properWizardRobe" || armor == "rareWizardRobe" || armor == "exquisiteWizardRobe" || armor == "legendaryWizardRobe")
             {
-                enhanceNecro = 1 + (armorPower * 5 / 100f);
+                enhanceNecro = 1 + (casterArmorPower * 5 / 100f);
+            }
+            else
+            {
+                enhanceNecro = 1f;
             }
             magicLevel = magicLevel * enhanceNecro;
 
@@ -2055,6 +2058,7 @@ public class Player : MovingObject
                 HitTextFunction();
                 playerHitPoints = maxPlayerHitPoints;
             }
+            UpdateGameManagerHitpoints();
             HealthBarsScriptCurrentPlayer.UpdateCurrentPlayerHealth();
         }
         // The clicked HP bar is refreshed even when no heal applied.
@@ -2333,10 +2337,9 @@ public class Player : MovingObject
                     myAP = GameManager.instance.actionPointsP4;
                 }
                 print("Number of spawns: " + GameManager.instance.numberOfSpawns);
-                // The cap is playerOneLevel for every member, so at level 3 the fourth attempt in
+                // The cap is playerOneLevel for every member, so at level 3 the fourth summon in
                 // a scene shows "Too many spawns!".
                 if (GameManager.instance.numberOfSpawns < GameManager.instance.playerOneLevel) {
-                    GameManager.instance.numberOfSpawns += 1;
                 if (blockedLocation && GameManager.instance.actionNumber == 2)
                 {
                     // Action 2 costs 2 points. It picks undead1 when the roll in 0 to 99 is below
@@ -2354,6 +2357,7 @@ public class Player : MovingObject
                         {
                             GameObject test = Instantiate(undead2, new Vector3(summonPosX, summonPosY, 0), Quaternion.identity);
                         }
+                        GameManager.instance.numberOfSpawns += 1;
                         DecreaseAP();
                         DecreaseAP();
                     }
@@ -2369,6 +2373,7 @@ public class Player : MovingObject
                     {
                         SoundManager.instance.RandomizeSfx(new[] { spellSound3, spellSound4 });
                         GameObject test = Instantiate(spirit, new Vector3(summonPosX, summonPosY, 0), Quaternion.identity);
+                        GameManager.instance.numberOfSpawns += 1;
                         DecreaseAP();
                         DecreaseAP();
                         DecreaseAP();
@@ -2498,7 +2503,7 @@ public class Player : MovingObject
                     shootingPlayerSpriteRendererArmor.flipX = false;
                     shootingPlayerSpriteRendererShield.flipX = false;
                 }
-                switch (UnityEngine.Random.Range(1, 3))
+                switch (UnityEngine.Random.Range(1, 4))
                 {
                     case 1:
                         myAnimation = "Smoke1";
