@@ -208,7 +208,7 @@ public class ClickedHealthBars : MonoBehaviour {
                 // Places the bar 224 units below the full screen height; other orientations such
                 // as FaceUp or Unknown put it at y = 120 below.
                 clickedHPBar.transform.position = new Vector3(clickedHPBar.transform.position.x,
-                    Screen.currentResolution.height - 224, clickedHPBar.transform.position.z);
+                    Screen.height - 224, clickedHPBar.transform.position.z);
                 print("*****Device orientation should be DeviceOreintation.LandscapeLeft/Right: " + Input.deviceOrientation + " and is at: " + clickedHPBar.transform.position);
                 print("Screen.currentResolution.height: " + Screen.currentResolution.height);
                 print("Screen.currentResolution.width: " + Screen.currentResolution.width);

@@ -17,15 +17,14 @@ public class HighResScaling : MonoBehaviour {
         myRectTransform = gameObject.GetComponent<RectTransform>();
         float scaleFactor;
 
-        // Uses the shorter side, e.g. 1920x1080 gives 1080/800 = 1.35. Screen.currentResolution is
-        // the display's resolution, not the window's.
-        if (Screen.currentResolution.width <= Screen.currentResolution.height)
+        // Uses the shorter side of the game window, e.g. 1920x1080 gives 1080/800 = 1.35.
+        if (Screen.width <= Screen.height)
         {
-            scaleFactor = Screen.currentResolution.width / 800.0f;
+            scaleFactor = Screen.width / 800.0f;
         }
         else
         {
-            scaleFactor = Screen.currentResolution.height/800.0f;
+            scaleFactor = Screen.height/800.0f;
         }
         //If i don't want the scale to be too big, limit it
         if (limitScaleBool && scaleFactor>maxScale)
