@@ -101,8 +101,8 @@ public class Shield : MonoBehaviour
         }
     }
     /// <summary>
-    /// Always reads player one's data, whatever this object's name is; it does not re-check the
-    /// weapon type to hide the shield, so the renderer ends up enabled.
+    /// Always reads player one's data, whatever this object's name is: its one caller refreshes
+    /// member one's Shield object. It hides the shield when the weapon type is a bow or crossbow.
     /// </summary>
     public void UpdateEquipment()
     {
@@ -143,5 +143,10 @@ public class Shield : MonoBehaviour
         mySpriteRenderer = GetComponent<SpriteRenderer>();
         mySpriteRenderer.GetComponent<SpriteRenderer>().enabled = false;
         mySpriteRenderer.GetComponent<SpriteRenderer>().enabled = true;
+
+        if (weaponType == "Bow" || weaponType == "Crossbow")
+        {
+            mySpriteRenderer.GetComponent<SpriteRenderer>().enabled = false;
+        }
     }
 }
