@@ -310,7 +310,7 @@ public class Weapon : MonoBehaviour {
         // The SpriteRenderer must sit on this same object; UpdateEquipment fetches it again on
         // each call.
         mySpriteRenderer = GetComponent<SpriteRenderer>();
-        if (currentBow == "None")
+        if (currentWeaponInResources != "None")
         {
             mySpriteRenderer.enabled = true;
         }
