@@ -60,24 +60,24 @@ public class ScalingScript : MonoBehaviour {
                 if (Input.deviceOrientation == DeviceOrientation.Portrait || Input.deviceOrientation == DeviceOrientation.PortraitUpsideDown)
                 {
 
-                    // Positions are authored for a 1280x800 screen and scaled by the current
-                    // resolution; e.g. myX 640 on a 1920-wide screen gives 1920 * 0.5 = 960.
-                    float realMyXx = ((float)Screen.width * ((float)myXPortrait / 1280f));
-                    float realMyYy = ((float)Screen.height * ((float)myYPortrait / 800f));
-                    this.gameObject.transform.position = new Vector2(realMyXx, realMyYy);
+                    // Positions are authored for a 1280x800 screen and scaled by the game window's
+                    // size; e.g. myX 640 in a 1920-wide window gives 1920 * 0.5 = 960.
+                    float realMyX = Screen.width * (myXPortrait / 1280f);
+                    float realMyY = Screen.height * (myYPortrait / 800f);
+                    this.gameObject.transform.position = new Vector2(realMyX, realMyY);
                 }
                 else
                 {
-                    float realMyXx = ((float)Screen.width * ((float)myX / 1280f));
-                    float realMyYy = ((float)Screen.height * ((float)myY / 800f));
-                    this.gameObject.transform.position = new Vector2(realMyXx, realMyYy);
+                    float realMyX = Screen.width * (myX / 1280f);
+                    float realMyY = Screen.height * (myY / 800f);
+                    this.gameObject.transform.position = new Vector2(realMyX, realMyY);
                 }
             }
             else
             {
-                float realMyXx = ((float)Screen.width * ((float)myX / 1280f));
-                float realMyYy = ((float)Screen.height * ((float)myY / 800f));
-                this.gameObject.transform.position = new Vector2(realMyXx, realMyYy);
+                float realMyX = Screen.width * (myX / 1280f);
+                float realMyY = Screen.height * (myY / 800f);
+                this.gameObject.transform.position = new Vector2(realMyX, realMyY);
             }
 
         }
@@ -90,8 +90,8 @@ public class ScalingScript : MonoBehaviour {
     {
         yield return new WaitForSeconds(.01f);
         print(gameObject.name + " was at: " + this.gameObject.transform.position);
-        float realMyX = ((float)Screen.width * ((float)myX / 1280f));
-        float realMyY = ((float)Screen.height * ((float)myY / 800f));
+        float realMyX = Screen.width * (myX / 1280f);
+        float realMyY = Screen.height * (myY / 800f);
         this.gameObject.transform.position = new Vector2(realMyX, realMyY);
         print(gameObject.name + " is now at: " + this.gameObject.transform.position);
     }
