@@ -757,11 +757,11 @@ public partial class Inventory : MonoBehaviour
         SelectedShield = "LegendaryShield";
         // Resistance falls by one point per step down the list, from 30 here to 6 for Common
         // Reinforced. Legendary stands apart, 10 points above Exquisite Steel.
-        ShieldPower = (float)30.0;
+        ShieldPower = 30;
         // Scrap values by tier: Legendary 200, Exquisite 10, Rare 5, Proper 3, Common 1.
         ShieldValue = 200;
         ShieldNameText.text = "Legendary Shield";
-        // ShieldPower is a float, but whole values print without decimals, so 30.0 shows as "DMG
+        // ShieldPower is a float, but whole values print without decimals, so 30 shows as "DMG
         // resistance: +30%".
         ShieldPowerText.text = "DMG resistance: +" + ShieldPower + "%";
         ShieldValueText.text = "Value: " + ShieldValue + " Gold";
@@ -773,7 +773,7 @@ public partial class Inventory : MonoBehaviour
         // off.
         UpgradeShieldButton.interactable = true;
         SelectedShield = "ExquisiteSteelShield";
-        ShieldPower = (float)20.0;
+        ShieldPower = 20;
         ShieldValue = 10;
         ShieldNameText.text = "Exquisite Steel Shield";
         ShieldPowerText.text = "DMG resistance: +" + ShieldPower + "%";
@@ -785,7 +785,7 @@ public partial class Inventory : MonoBehaviour
         // The upgrade button is disabled for Exquisite Iron.
         UpgradeShieldButton.interactable = false;
         SelectedShield = "ExquisiteIronShield";
-        ShieldPower = (float)19.0;
+        ShieldPower = 19;
         ShieldValue = 10;
         ShieldNameText.text = "Exquisite Iron Shield";
         ShieldPowerText.text = "DMG resistance: +" + ShieldPower + "%";
@@ -797,7 +797,7 @@ public partial class Inventory : MonoBehaviour
         // The upgrade button is disabled for Exquisite Reinforced.
         UpgradeShieldButton.interactable = false;
         SelectedShield = "ExquisiteReinforcedShield";
-        ShieldPower = (float)18.0;
+        ShieldPower = 18;
         ShieldValue = 10;
         ShieldNameText.text = "Exquisite Reinforced Shield";
         ShieldPowerText.text = "DMG resistance: +" + ShieldPower + "%";
@@ -809,7 +809,7 @@ public partial class Inventory : MonoBehaviour
         // The upgrade button is disabled for Exquisite Wooden.
         UpgradeShieldButton.interactable = false;
         SelectedShield = "ExquisiteWoodenShield";
-        ShieldPower = (float)17.0;
+        ShieldPower = 17;
         ShieldValue = 10;
         ShieldNameText.text = "Exquisite Wooden Shield";
         ShieldPowerText.text = "DMG resistance: +" + ShieldPower + "%";
@@ -821,7 +821,7 @@ public partial class Inventory : MonoBehaviour
         // From Rare Steel down, every shield leaves the upgrade button enabled.
         UpgradeShieldButton.interactable = true;
         SelectedShield = "RareSteelShield";
-        ShieldPower = (float)16.0;
+        ShieldPower = 16;
         // Every Rare shield scraps for 5 gold, whatever its resistance.
         ShieldValue = 5;
         ShieldNameText.text = "Rare Steel Shield";
@@ -833,7 +833,7 @@ public partial class Inventory : MonoBehaviour
     {
         UpgradeShieldButton.interactable = true;
         SelectedShield = "RareIronShield";
-        ShieldPower = (float)15.0;
+        ShieldPower = 15;
         ShieldValue = 5;
         ShieldNameText.text = "Rare Iron Shield";
         ShieldPowerText.text = "DMG resistance: +" + ShieldPower + "%";
@@ -844,7 +844,7 @@ public partial class Inventory : MonoBehaviour
     {
         UpgradeShieldButton.interactable = true;
         SelectedShield = "RareReinforcedShield";
-        ShieldPower = (float)14.0;
+        ShieldPower = 14;
         ShieldValue = 5;
         ShieldNameText.text = "Rare Reinforced Shield";
         ShieldPowerText.text = "DMG resistance: +" + ShieldPower + "%";
@@ -855,7 +855,7 @@ public partial class Inventory : MonoBehaviour
     {
         UpgradeShieldButton.interactable = true;
         SelectedShield = "RareWoodenShield";
-        ShieldPower = (float)13.0;
+        ShieldPower = 13;
         ShieldValue = 5;
         ShieldNameText.text = "Rare Wooden Shield";
         ShieldPowerText.text = "DMG resistance: +" + ShieldPower + "%";
@@ -866,7 +866,7 @@ public partial class Inventory : MonoBehaviour
     {
         UpgradeShieldButton.interactable = true;
         SelectedShield = "ProperSteelShield";
-        ShieldPower = (float)12.0;
+        ShieldPower = 12;
         // Every Proper shield scraps for 3 gold.
         ShieldValue = 3;
         ShieldNameText.text = "Proper Steel Shield";
@@ -878,7 +878,7 @@ public partial class Inventory : MonoBehaviour
     {
         UpgradeShieldButton.interactable = true;
         SelectedShield = "ProperIronShield";
-        ShieldPower = (float)11.0;
+        ShieldPower = 11;
         ShieldValue = 3;
         ShieldNameText.text = "Proper Iron Shield";
         ShieldPowerText.text = "DMG resistance: +" + ShieldPower + "%";
@@ -889,7 +889,7 @@ public partial class Inventory : MonoBehaviour
     {
         UpgradeShieldButton.interactable = true;
         SelectedShield = "ProperReinforcedShield";
-        ShieldPower = (float)10.0;
+        ShieldPower = 10;
         ShieldValue = 3;
         ShieldNameText.text = "Proper Reinforced Shield";
         ShieldPowerText.text = "DMG resistance: +" + ShieldPower + "%";
@@ -900,7 +900,7 @@ public partial class Inventory : MonoBehaviour
     {
         UpgradeShieldButton.interactable = true;
         SelectedShield = "ProperWoodenShield";
-        ShieldPower = (float)9.0;
+        ShieldPower = 9;
         ShieldValue = 3;
         ShieldNameText.text = "Proper Wooden Shield";
         ShieldPowerText.text = "DMG resistance: +" + ShieldPower + "%";
@@ -911,7 +911,7 @@ public partial class Inventory : MonoBehaviour
     {
         UpgradeShieldButton.interactable = true;
         SelectedShield = "CommonSteelShield";
-        ShieldPower = (float)8.0;
+        ShieldPower = 8;
         // Every Common shield scraps for 1 gold.
         ShieldValue = 1;
         ShieldNameText.text = "Common Steel Shield";
@@ -923,7 +923,7 @@ public partial class Inventory : MonoBehaviour
     {
         UpgradeShieldButton.interactable = true;
         SelectedShield = "CommonIronShield";
-        ShieldPower = (float)7.0;
+        ShieldPower = 7;
         ShieldValue = 1;
         ShieldNameText.text = "Common Iron Shield";
         ShieldPowerText.text = "DMG resistance: +" + ShieldPower + "%";
@@ -934,7 +934,7 @@ public partial class Inventory : MonoBehaviour
     {
         UpgradeShieldButton.interactable = true;
         SelectedShield = "CommonReinforcedShield";
-        ShieldPower = (float)6.0;
+        ShieldPower = 6;
         ShieldValue = 1;
         ShieldNameText.text = "Common Reinforced Shield";
         ShieldPowerText.text = "DMG resistance: +" + ShieldPower + "%";
