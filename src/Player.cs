@@ -2297,22 +2297,22 @@ public class Player : MovingObject
         {
             if (myWeaponType == "Necromancer's Staff" && GameManager.instance.currentPlayerCombat == gameObject.name)
             {
-                // blockedLocation starts true and turns false when any object on layer 8 sits
+                // spawnFreeBlock starts true and turns false when any object on layer 8 sits
                 // exactly on the clicked cell. Summoning goes ahead only while it stays true.
-                bool blockedLocation = true;
+                bool spawnFreeBlock = true;
                 print("Clicked: " + summonPosX + " " + summonPosY);
                 // The search walks every GameObject in the scene, so its cost grows with the
                 // scene.
-                foreach (GameObject test in FindObjectsOfType(typeof(GameObject)))
+                foreach (GameObject sceneObject in FindObjectsOfType(typeof(GameObject)))
                 {
-                    if (test.layer == 8)
+                    if (sceneObject.layer == 8)
                     {
-                        if (test.transform.position.x == summonPosX)
+                        if (sceneObject.transform.position.x == summonPosX)
                         {
-                            if (test.transform.position.y == summonPosY)
+                            if (sceneObject.transform.position.y == summonPosY)
                             {
-                                print(test.name + " is at " + test.transform.position);
-                                blockedLocation = false;
+                                print(sceneObject.name + " is at " + sceneObject.transform.position);
+                                spawnFreeBlock = false;
                                 break;
                             }
                         }
@@ -2340,7 +2340,7 @@ public class Player : MovingObject
                 // The cap is playerOneLevel for every member, so at level 3 the fourth summon in
                 // a scene shows "Too many spawns!".
                 if (GameManager.instance.numberOfSpawns < GameManager.instance.playerOneLevel) {
-                if (blockedLocation && GameManager.instance.actionNumber == 2)
+                if (spawnFreeBlock && GameManager.instance.actionNumber == 2)
                 {
                     // Action 2 costs 2 points. It picks undead1 when the roll in 0 to 99 is below
                     // 51, which is 51% of rolls, and undead2 otherwise. Each point is spent
@@ -2351,11 +2351,11 @@ public class Player : MovingObject
                         int randomNumber = UnityEngine.Random.Range(0, 100);
                         if (randomNumber < 51)
                         {
-                            GameObject test = Instantiate(undead1, new Vector3(summonPosX, summonPosY, 0), Quaternion.identity);
+                            Instantiate(undead1, new Vector3(summonPosX, summonPosY, 0), Quaternion.identity);
                         }
                         else
                         {
-                            GameObject test = Instantiate(undead2, new Vector3(summonPosX, summonPosY, 0), Quaternion.identity);
+                            Instantiate(undead2, new Vector3(summonPosX, summonPosY, 0), Quaternion.identity);
                         }
                         GameManager.instance.numberOfSpawns += 1;
                         DecreaseAP();
@@ -2366,13 +2366,13 @@ public class Player : MovingObject
                         NotEnoughAP();
                     }
                 }
-                else if (blockedLocation && GameManager.instance.actionNumber == 4)
+                else if (spawnFreeBlock && GameManager.instance.actionNumber == 4)
                 {
                     // Action 4 costs 3 points and always summons spirit.
                     if (myAP >= 3)
                     {
                         SoundManager.instance.RandomizeSfx(new[] { spellSound3, spellSound4 });
-                        GameObject test = Instantiate(spirit, new Vector3(summonPosX, summonPosY, 0), Quaternion.identity);
+                        Instantiate(spirit, new Vector3(summonPosX, summonPosY, 0), Quaternion.identity);
                         GameManager.instance.numberOfSpawns += 1;
                         DecreaseAP();
                         DecreaseAP();
@@ -2383,7 +2383,7 @@ public class Player : MovingObject
                         NotEnoughAP();
                     }
                 }
-                else if (blockedLocation == false)
+                else if (spawnFreeBlock == false)
                 {
                     CantSummonBlocked();
                     }
