@@ -76,7 +76,7 @@ public class Friend : MovingObject
     private Animator shieldAnimator;
     private Transform target;
     private GameObject[] targetsOnMap;
-    private GameObject closestPlayer;
+    private GameObject closestEnemy;
     private bool skipMove;
 
     public AudioClip enemyAttack1;
@@ -365,7 +365,7 @@ public class Friend : MovingObject
 
     /// <summary>
     /// Picks the nearest active object tagged "Enemy" as the target. 9999 is the starting distance,
-    /// so targets farther than that are never chosen. If no active enemy is found, closestPlayer
+    /// so targets farther than that are never chosen. If no active enemy is found, closestEnemy
     /// keeps the target from the previous call.
     /// </summary>
     public void FindTarget()
@@ -377,12 +377,12 @@ public class Friend : MovingObject
             dist = Vector3.Distance(target.transform.position, gameObject.transform.position);
             if (dist < closestDist && target.activeSelf == true)
             {
-                closestPlayer = target;
+                closestEnemy = target;
                 closestDist = dist;
             }
         }
         System.Array.Clear(targetsOnMap, 0, targetsOnMap.Length);
-        target = closestPlayer.transform;
+        target = closestEnemy.transform;
         dist = Vector3.Distance(target.transform.position, gameObject.transform.position);
 
         // targetInRange is true within attackRange, which defaults to 6 units.
