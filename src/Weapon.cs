@@ -30,7 +30,6 @@ public class Weapon : MonoBehaviour {
     private string currentWeaponInResources;
     private string currentArmor;
     private string currentShield;
-    private string currentBow;
     /// <summary>
     /// Weapon class label stored in GameManager and used to hide the sprite for ranged weapons.
     /// Only UpdateEquipment assigns it, so it is null until that method matches an item.
@@ -58,7 +57,6 @@ public class Weapon : MonoBehaviour {
         // An object tagged ResourceHolder carrying a ResourceHolderScript must exist, or this
         // chained call throws.
         resourceHolderScript = GameObject.FindGameObjectWithTag("ResourceHolder").GetComponent<ResourceHolderScript>();
-        currentBow = "None";
         // Cached here for both this method and every later UpdateEquipment call.
         animator = GetComponent<Animator>();
 
