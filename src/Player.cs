@@ -2544,7 +2544,8 @@ public class Player : MovingObject
     /// <summary>
     /// Applies the Healing Staff effect chosen by actionNumber to this member. It uses the current
     /// combatant's magic level, weapon power and armor, and charges that combatant's action points
-    /// through PlayerScript. Any other weapon type changes nothing.
+    /// through PlayerScript. Any other weapon type, or too few points for the action, changes
+    /// nothing.
     /// </summary>
     public void DelayedOnMouseDownHeal() {
             if (GameManager.instance.currentPlayerCombat == "Player")
@@ -2628,7 +2629,8 @@ public class Player : MovingObject
             }
             magicLevel = magicLevel + enhanceNecro;
 
-            if (weaponType == "Healing Staff")
+            // Actions 1 to 4 cost 1, 2, 3 and 3 points; a heal the caster cannot pay for does nothing.
+            if (weaponType == "Healing Staff" && (actionPoints >= GameManager.instance.actionNumber || actionPoints >= 3))
             {
 
                 // Action 1 heals this member, the caster included, for 1 point, capped at the

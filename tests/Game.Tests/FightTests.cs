@@ -172,6 +172,14 @@ namespace Game.Tests
             merc.enemyHp = 1;
             game.Do("wait 0.5", "click FriendMerc1Raider", "wait 0.4");
             Assert.Equal(3f, merc.enemyHp);
+
+            // Player2 passes its points; in the enemies' turn the hero, with none, cannot heal.
+            game.Do("call ActionButtonMenu.ActionPass", "wait 0.5", "call ActionButtonMenu.ActionPass", "wait 0.5", "call ActionButtonMenu.ActionPass");
+            hitPoints = game.Get<float>("GameManager.playerTwoHitPoints");
+            game.Do("call ActionButtonMenu.ActionOne", "call ActionButtonMenu.InstantiateRangeBox", "wait 0.2", "click Player2", "wait 0.4");
+            Assert.Equal(hitPoints, game.Get<float>("GameManager.playerTwoHitPoints"));
+            game.Do("wait 10");
+            Assert.Equal(2, game.Get<int>("GameManager.actionPoints"));
             game.NoErrors();
         }
 
